@@ -1,0 +1,15 @@
+using System;
+
+namespace DevExpress.Android.CollectionView {
+	public class ItemLongPressEventArgs : EventArgs {
+		private int p0;
+
+		public ItemLongPressEventArgs(int p0) {
+			this.p0 = p0;
+		}
+
+		public int P0 {
+			get { return p0; }
+		}
+	}
+}

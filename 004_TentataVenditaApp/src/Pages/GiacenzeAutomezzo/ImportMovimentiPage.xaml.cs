@@ -1,0 +1,38 @@
+using TentataVenditaApp.Pages.Base;
+using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.ViewModel;
+using TentataVenditaApp.Shared;
+using TentataVenditaApp.Platforms;
+
+namespace TentataVenditaApp.Pages.GiacenzeAutomezzo;
+
+/// <summary>
+/// Pagina per importazione massiva movimenti
+/// </summary>
+public partial class ImportMovimentiPage : ContentPage
+{
+
+    public ImportMovimentiPage(ImportMovimentiViewModel importMovimentiViewModel)
+    {
+        InitializeComponent();
+        BindingContext = importMovimentiViewModel;
+    }
+
+    protected override async void OnAppearing()
+    {
+        base.OnAppearing();
+
+        // Set on every appearance, so the header shows the current agent and settings.
+        HeaderAgente.Agente = SharedResources.Agente;
+        HeaderAgente.Settings = SharedResources.Settings;
+
+        // Nasconde la tastiera
+        KeyboardHelper.HideKeyboard();
+
+        // Waits briefly after the page appears before focusing the editor.
+        await Task.Delay(100);
+        if (TextAreaInput != null)
+        {
+            TextAreaInput.Focus();
+        }
+    }
+}

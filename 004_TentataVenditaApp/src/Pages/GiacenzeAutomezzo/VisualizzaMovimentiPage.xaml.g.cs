@@ -1,0 +1,5 @@
+namespace TentataVenditaApp.Pages.GiacenzeAutomezzo;
+
+public partial class VisualizzaMovimentiPage
+{
+}

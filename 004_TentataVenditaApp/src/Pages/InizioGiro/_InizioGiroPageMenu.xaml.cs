@@ -1,0 +1,5 @@
+namespace TentataVenditaApp.Pages.InizioGiro;
+
+public partial class InizioGiroPageMenu
+{
+}
