@@ -2,7 +2,6 @@ using Microsoft.Extensions.Logging;
 using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Platforms.Android;
 using TentataVenditaApp.Shared;
-using TentataVenditaApp.Views.Pages;
 
 namespace TentataVenditaApp.Services;
 

@@ -58,6 +58,31 @@ public class AssegnoService : Utilities.IDatabaseService<Assegno, AssegnoDto>, I
     }
 
     /// <inheritdoc />
+    public async Task<bool> InsertOrReplaceBulkAsync(List<AssegnoDto> items)
+    {
+        var l = items.Select(item => new Assegno()
+        {
+            DasId = item.DasId,
+            DasAge = item.DasAge,
+            DasData = item.DasData,
+            DasNum = item.DasNum,
+            DasAbi = item.DasAbi,
+            DasCab = item.DasCab,
+            DasImp = item.DasImp,
+            DasXe = item.DasXe,
+            DasCliente = item.DasCliente
+        }).ToList();
+
+        var tasks = new List<Task<bool>>();
+        foreach (var item in l)
+        {
+            tasks.Add(_context.InsertOrReplaceItemAsync(item));
+        }
+
+        return (await Task.WhenAll(tasks)).All(success => success);
+    }
+
+    /// <inheritdoc />
     public async Task TruncateAsync()
     {
         await _context.RemoveTable<Assegno>();

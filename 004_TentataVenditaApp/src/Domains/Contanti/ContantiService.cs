@@ -44,6 +44,18 @@ namespace TentataVenditaApp.Domains.Contanti
             return data.ToList();
         }
 
+        public async Task<Contanti> GetAsync(int id)
+        {
+            var result = await _context.GetFilteredAsync<Contanti>(x => x.Taglio == id);
+            return result.FirstOrDefault();
+        }
+
+        public async Task<Contanti> InsertAsync(Contanti item)
+        {
+            await _context.AddItemAsync(item);
+            return item;
+        }
+
         public async Task<List<Contanti>> InsertBulkAsync(List<Contanti> items)
         {
             await _context.AddItemsAsync(items);

@@ -1,7 +1,6 @@
 using TentataVenditaApp.Domains.General;
 using TentataVenditaApp.Domains.ImportData;
 using TentataVenditaApp.Shared;
-using TentataVenditaApp.Shared.Utils;
 
 
 namespace TentataVenditaApp.Domains.FineGiornata;

@@ -11,7 +11,11 @@ namespace TentataVenditaApp.Domains.Magazzino
         ScaricoAVenditore,
         ScaricoADeposito,
         CaricoDaVenditore,
-        CaricoDaDeposito
+        CaricoDaDeposito,
+        Reso,
+        Presa,
+        Consegna,
+        Carico
     }
 
     public interface IMagazzinoService

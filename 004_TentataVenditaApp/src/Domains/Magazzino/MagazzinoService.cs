@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using TentataVenditaApp.Data;
-using TentataVenditaApp.Domains.Articoli.Dto;
 using TentataVenditaApp.Domains.Magazzino.Dto;
 using TentataVenditaApp.Shared;
 

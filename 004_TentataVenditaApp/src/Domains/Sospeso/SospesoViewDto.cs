@@ -1,6 +1,5 @@
 using SQLite;
 using TentataVenditaApp.Data;
-using TentataVenditaApp.Domains.ClienteGFido;
 using TentataVenditaApp.Shared;
 using System.Linq.Expressions;
 

@@ -1,9 +1,6 @@
 using TentataVenditaApp.Domains.Clienti;
 using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Pages.Common.ViewModels;
-using TentataVenditaApp.Pages.Ordini.ViewModels;
-using TentataVenditaApp.Pages.NorbeRio.New;
-using TentataVenditaApp.Shared.SharedResources.Agente;
 using DevExpress.Data.Filtering;
 using DevExpress.Maui.DataGrid;
 

@@ -4,10 +4,6 @@ using TentataVenditaApp.Domains.Articoli;
 using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Pages.Common.Dto;
 using TentataVenditaApp.Pages.Common.ViewModels;
-using TentataVenditaApp.Pages.Ordini.ViewModels;
-using TentataVenditaApp.Pages.NorbeRio.New;
-using TentataVenditaApp.Pages.NorbeRio.ViewModels;
-using TentataVenditaApp.Shared.SharedResources.Agente;
 
 namespace TentataVenditaApp.Pages.Common;
 

@@ -71,7 +71,7 @@ public partial class FineGiornataMenuPage : ContentPage
     {
         // Parked delivery notes are queried on each click, not cached at appearance, so notes
         // parked after the menu opened still block closing.
-        if ((await _ddtService.GetAllViewAsync(forPark: true)).Any())
+        if ((await _ddtService.GetAllViewAsync(inPark: true)).Any())
         {
             await DisplayAlertAsync("Attenzione", "Non è possibile completare il fine giro se ci sono DDT in park. Si prega di completare o eliminare i DDT in park prima di procedere.", "OK");
             return;

@@ -1,4 +1,3 @@
-using TentataVenditaApp.Pages.Base;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.ViewModel;
 using TentataVenditaApp.Shared;
 using TentataVenditaApp.Platforms;

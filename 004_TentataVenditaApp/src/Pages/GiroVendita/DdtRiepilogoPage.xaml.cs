@@ -7,8 +7,6 @@ using TentataVenditaApp.Domains.Giro;
 using TentataVenditaApp.Domains.GruppiClienti;
 using TentataVenditaApp.Domains.Incasso;
 using TentataVenditaApp.Domains.Sospeso;
-using TentataVenditaApp.Domains.TipiPagamento;
-using TentataVenditaApp.Domains.Utenze;
 using TentataVenditaApp.Pages.Common;
 using TentataVenditaApp.Pages.FineGiornata;
 using TentataVenditaApp.Platforms;

@@ -119,7 +119,7 @@ public partial class IncassiEmessiPage : ContentPage
 		{
 			isFirstLoad = false;
 
-			var incassiRow = await _incassiService.GetIncassoClientiAsync(tipi: "INCASSO");
+			var incassiRow = await _incassiService.GetIncassoClientiAsync(tipoDocumento: "INCASSO");
 			dataGrid.ItemsSource = incassiRow;
 			dataGrid.SelectedItem = null;
 		}

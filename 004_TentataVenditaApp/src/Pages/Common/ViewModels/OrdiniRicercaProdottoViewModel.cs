@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using TentataVenditaApp.Domains.Articoli;
 using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Pages.Common.Dto;
-using TentataVenditaApp.Shared.SharedResources.Agente;
+using TentataVenditaApp.Shared;
 using TentataVenditaApp.Domains.Agente;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -98,7 +98,7 @@ namespace TentataVenditaApp.Pages.Common.ViewModels
         private async Task LoadArticoliWithCriteriaAsync()
         {
             // Maps the day to a digit from 1 to 7 with Sunday as 1, so Monday gives "2".
-            var today = ((int)HeadDataGiro.DayOfWeek + 1).ToString();
+            var today = ((int)SharedResources.Agente.HeadDataGiro.DayOfWeek + 1).ToString();
 
             // "0000000" items are always listed. Other items are listed only when today's digit
             // appears anywhere in the string.

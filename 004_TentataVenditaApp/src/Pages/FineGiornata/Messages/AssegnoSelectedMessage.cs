@@ -1,7 +1,6 @@
 namespace TentataVenditaApp.Pages.FineGiornata.Messages;
 
 using CommunityToolkit.Mvvm.Messaging.Messages;
-using TentataVenditaApp.Domains.Principale.Dtos;
 
 /// <summary>
 /// It carries no data. Receiving the type itself is the signal.

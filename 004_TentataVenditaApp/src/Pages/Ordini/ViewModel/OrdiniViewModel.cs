@@ -7,7 +7,6 @@ using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using TentataVenditaApp.Domains.Agente;
 using TentataVenditaApp.Domains.Articoli;
-using TentataVenditaApp.Domains.Entities.Base;
 using TentataVenditaApp.Domains.Magazzino;
 using TentataVenditaApp.Domains.OrdiniDeposito;
 using TentataVenditaApp.Domains.Settings;
@@ -16,7 +15,6 @@ using TentataVenditaApp.Pages.Common.ViewModels;
 using TentataVenditaApp.Pages.Ordini.Dto;
 using TentataVenditaApp.Pages.Ordini.Messaging;
 using TentataVenditaApp.Pages.Ordini.Messaging.Messages;
-using TentataVenditaApp.Pages.Ordini.Model;
 using TentataVenditaApp.Shared;
 
 namespace TentataVenditaApp.Pages.Ordini.ViewModel

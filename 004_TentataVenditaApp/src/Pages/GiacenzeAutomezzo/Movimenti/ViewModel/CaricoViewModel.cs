@@ -7,7 +7,6 @@ using TentataVenditaApp.Domains.Articoli;
 using TentataVenditaApp.Domains.Magazzino.Dto;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.Messaging;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.Messaging.Messages;
-using TentataVenditaApp.Shared.SharedResources;
 
 namespace TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.ViewModel;
 

@@ -1,0 +1,9 @@
+namespace TentataVenditaApp.Domains.Documenti;
+
+/// <summary>
+/// Values of Incasso.TipoDocumento.
+/// </summary>
+public static class DocumentoType
+{
+    public const string INCASSO = "INCASSO";
+}
