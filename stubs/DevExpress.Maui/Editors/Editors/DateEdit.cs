@@ -5,11 +5,10 @@ namespace DevExpress.Maui.Editors;
 
 public class DateEdit : EditBase
 {
-    // A date before MinDate is moved up to MinDate.
+    // A date set before MinDate is moved up to MinDate.
     public static readonly BindableProperty DateProperty = BindableProperty.Create(nameof(Date), typeof(DateTime?), typeof(DateEdit), null, BindingMode.TwoWay,
         coerceValue: (b, v) => v is DateTime d && d < ((DateEdit)b).MinDate ? ((DateEdit)b).MinDate : v);
-    public static readonly BindableProperty MinDateProperty = BindableProperty.Create(nameof(MinDate), typeof(DateTime), typeof(DateEdit), DateTime.MinValue,
-        propertyChanged: (b, o, n) => b.CoerceValue(DateProperty));
+    public static readonly BindableProperty MinDateProperty = BindableProperty.Create(nameof(MinDate), typeof(DateTime), typeof(DateEdit), DateTime.MinValue);
     public static readonly BindableProperty DisplayFormatProperty = BindableProperty.Create(nameof(DisplayFormat), typeof(string), typeof(DateEdit));
     public static readonly BindableProperty UseNativePickerProperty = BindableProperty.Create(nameof(UseNativePicker), typeof(bool), typeof(DateEdit), false);
 

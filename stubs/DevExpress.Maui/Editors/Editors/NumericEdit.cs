@@ -5,13 +5,11 @@ namespace DevExpress.Maui.Editors;
 
 public class NumericEdit : EditBase
 {
-    // The value is kept at or above MinValue and rounded to MaxDecimalDigitCount digits (-1: no limit).
+    // A value set is kept at or above MinValue and rounded to MaxDecimalDigitCount digits (-1: no limit).
     public static readonly BindableProperty ValueProperty = BindableProperty.Create(nameof(Value), typeof(decimal?), typeof(NumericEdit), null, BindingMode.TwoWay,
         coerceValue: (b, v) => ((NumericEdit)b).Coerce((decimal?)v));
-    public static readonly BindableProperty MinValueProperty = BindableProperty.Create(nameof(MinValue), typeof(decimal?), typeof(NumericEdit), null,
-        propertyChanged: (b, o, n) => b.CoerceValue(ValueProperty));
-    public static readonly BindableProperty MaxDecimalDigitCountProperty = BindableProperty.Create(nameof(MaxDecimalDigitCount), typeof(int), typeof(NumericEdit), -1,
-        propertyChanged: (b, o, n) => b.CoerceValue(ValueProperty));
+    public static readonly BindableProperty MinValueProperty = BindableProperty.Create(nameof(MinValue), typeof(decimal?), typeof(NumericEdit));
+    public static readonly BindableProperty MaxDecimalDigitCountProperty = BindableProperty.Create(nameof(MaxDecimalDigitCount), typeof(int), typeof(NumericEdit), -1);
     public static readonly BindableProperty DisplayFormatProperty = BindableProperty.Create(nameof(DisplayFormat), typeof(string), typeof(NumericEdit));
     public static readonly BindableProperty SelectValueOnFocusProperty = BindableProperty.Create(nameof(SelectValueOnFocus), typeof(bool), typeof(NumericEdit), false);
 

@@ -18,8 +18,7 @@ public class TextEdit : EditBase
     public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(TextEdit), null, BindingMode.TwoWay,
         coerceValue: (b, v) => ((TextEdit)b).ApplyCasing((string)v),
         propertyChanged: (b, o, n) => ((TextEdit)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)));
-    public static readonly BindableProperty CharacterCasingProperty = BindableProperty.Create(nameof(CharacterCasing), typeof(CharacterCasing), typeof(TextEdit), CharacterCasing.Normal,
-        propertyChanged: (b, o, n) => b.CoerceValue(TextProperty));
+    public static readonly BindableProperty CharacterCasingProperty = BindableProperty.Create(nameof(CharacterCasing), typeof(CharacterCasing), typeof(TextEdit), CharacterCasing.Normal);
     public static readonly BindableProperty KeyboardProperty = BindableProperty.Create(nameof(Keyboard), typeof(Keyboard), typeof(TextEdit), Keyboard.Default);
 
     public string Text { get => (string)GetValue(TextProperty); set => SetValue(TextProperty, value); }
