@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using DevExpress.Data.Filtering;
+using DevExpress.Maui.DataGrid;
 using TentataVenditaApp.Domains.Articoli;
 using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Pages.Common.Dto;

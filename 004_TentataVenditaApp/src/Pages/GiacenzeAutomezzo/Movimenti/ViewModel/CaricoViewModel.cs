@@ -7,6 +7,7 @@ using TentataVenditaApp.Domains.Articoli;
 using TentataVenditaApp.Domains.Magazzino.Dto;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.Messaging;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.Messaging.Messages;
+using TentataVenditaApp.Shared;
 
 namespace TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.ViewModel;
 
