@@ -18,6 +18,12 @@ internal static class AzureBlobClientFactory
     private const string BlobBaseUrlTest = "https://storage-test.example/";
 
     /// <summary>
+    /// Storage alternativo da variabile d'ambiente (es. "UseDevelopmentStorage=true"): se impostato
+    /// sostituisce sia Prod sia Test.
+    /// </summary>
+    private static string BlobStorage => Environment.GetEnvironmentVariable("TV_BLOB_STORAGE");
+
+    /// <summary>
     /// Determina se usare storage di Test in base ai Settings dell'agente
     /// </summary>
     private static bool IsTest
@@ -48,6 +54,7 @@ internal static class AzureBlobClientFactory
         var connectionString = IsTest
             ? ConnectionStringTest
             : ConnectionStringProd;
+        connectionString = BlobStorage ?? connectionString;
 
         // Exponential retry starts near 2 seconds and roughly doubles, capped at 10 seconds, with
         // at most 3 retries after the first attempt.
@@ -76,6 +83,8 @@ internal static class AzureBlobClientFactory
         var baseUrl = IsTest
             ? BlobBaseUrlTest
             : BlobBaseUrlProd;
+        if (BlobStorage != null)
+            baseUrl = new BlobServiceClient(BlobStorage).Uri + "/";
 
         // Each call returns a new HttpClient that the caller owns and must dispose.
         var httpClient = new HttpClient

@@ -176,7 +176,7 @@ namespace TentataVenditaApp.Domains.OrdiniDeposito
             {
                 return new ResponseExportDto { Success = false, Type = "ordini_deposito" };
             }
-            await this.UploadDataAsync(date, codAgente, data);
+            await UploadDataAsync(date, codAgente, data);
             return new ResponseExportDto
             {
                 Success = true,
@@ -184,12 +184,14 @@ namespace TentataVenditaApp.Domains.OrdiniDeposito
             };
         }
 
-        private async Task<T> UploadDataAsync<T>(DateTime date, int id_agente, T resource)
+        /// <summary>
+        /// Shared with SyncService's export, which passes its own blobPath ("{type}/importing").
+        /// </summary>
+        internal static async Task<T> UploadDataAsync<T>(DateTime date, int id_agente, T resource, string blobPath = "ordini/importing")
         {
             try
             {
                 var jsonResults = JsonSerializer.Serialize(resource);
-                string blobPath = "ordini/importing";
                 // Name is yyyyMMdd_NN.json. Agent 7 gives "_07", and agent 123 gives "_123".
                 string blobNameTarget = $"{blobPath}/{date.ToString("yyyyMMdd")}_{id_agente.ToString("00")}.json";
                 string blobName = $"{blobPath}/{date.ToString("yyyyMMdd")}_{id_agente.ToString("00")}.tmp";
