@@ -2,6 +2,9 @@
 # Builds everything and runs the tests: bash tests/run.sh (from the repository's root).
 set -u
 cd "$(dirname "$0")/.."
+. tests/servers.sh
+servers_start || { servers_stop; exit 1; }
+trap servers_stop EXIT
 log=$(mktemp)
 dotnet test TentataVendita.sln 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}

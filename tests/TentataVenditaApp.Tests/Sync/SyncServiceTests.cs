@@ -31,12 +31,6 @@ public class SyncServiceTests
 {
     private static readonly DateTime Giorno = new(2026, 3, 2);
     private const int Agente = 7;
-    private static readonly Lazy<IServiceProvider> App = new(() =>
-    {
-        Maui.Android.Headless.HeadlessPlatform.Start(Directory.CreateTempSubdirectory("tv-sync").FullName);
-        return MauiProgram.CreateMauiApp().Services;
-    });
-
     private readonly ISyncService _sync;
 
     public SyncServiceTests()
@@ -45,7 +39,7 @@ public class SyncServiceTests
         _sync = Get<ISyncService>();
     }
 
-    private static T Get<T>() => App.Value.GetRequiredService<T>();
+    private static T Get<T>() => TestApp.Get<T>();
 
     [Fact]
     public async Task Import_FillsEveryTable_AndASecondImportOfTheDayWorks()

@@ -1,0 +1,56 @@
+using Maui.Android.Headless;
+using Microsoft.Extensions.DependencyInjection;
+using TentataVenditaApp.Data;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TentataVenditaApp.Tests;
+
+/// <summary>
+/// The app's services on the headless platform, built once per test run: SharedResources reads the
+/// data folder once, so every test shares one SQLite file.
+/// </summary>
+public static class TestApp
+{
+    private static readonly Lazy<IServiceProvider> services = new(() =>
+    {
+        HeadlessPlatform.Start(Directory.CreateTempSubdirectory("tv-tests").FullName);
+
+        // Until Mauiprogram.cs is in the build: the domain services and pages as it registers them.
+        var collection = new ServiceCollection().AddLogging().AddSingleton<DatabaseContext>();
+        foreach (var type in typeof(DatabaseContext).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract))
+        {
+            if (type.Name.EndsWith("Service") && type.Namespace!.StartsWith("TentataVenditaApp.Domains"))
+            {
+                collection.AddSingleton(type);
+                foreach (var contract in type.GetInterfaces().Where(i => i.Name == "I" + type.Name))
+                    collection.AddSingleton(contract, sp => sp.GetRequiredService(type));
+            }
+            else if (type.IsSubclassOf(typeof(Page)))
+                collection.AddTransient(type);
+        }
+
+        return collection.BuildServiceProvider();
+    });
+
+    public static IServiceProvider Services => services.Value;
+
+    public static HeadlessPlatform Platform => services.Value != null ? HeadlessPlatform.Current : null;
+
+    public static T Get<T>() => Services.GetRequiredService<T>();
+
+    /// <summary>Shows the page in the window as the app's navigation would, and waits for it to appear.</summary>
+    public static async Task<TPage> ShowAsync<TPage>(TPage page) where TPage : Page
+    {
+        var platform = HeadlessPlatform.Current;
+        await platform.RunAsync(async () =>
+        {
+            if (platform.Window == null)
+                platform.CreateWindow(new Application { MainPage = new NavigationPage(new ContentPage()) }, Services);
+            await platform.Window.Page!.Navigation.PushAsync(page, false);
+        });
+        await platform.WaitUntilAsync(() => platform.CurrentPage == page, TimeSpan.FromSeconds(5));
+        return page;
+    }
+}
