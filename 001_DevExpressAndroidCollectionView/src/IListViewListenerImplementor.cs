@@ -6,7 +6,7 @@ namespace DevExpress.Android.CollectionView {
 	internal sealed class IListViewListenerImplementor : global::Java.Lang.Object, global::DevExpress.Android.CollectionView.IListViewListener {
 		object sender;
 
-		public IListViewListenerImplementor (object sender) : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
+		public unsafe IListViewListenerImplementor (object sender) : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 		{
 			if (Handle != global::System.IntPtr.Zero)
 				return;

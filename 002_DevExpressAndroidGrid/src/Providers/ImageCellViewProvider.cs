@@ -46,7 +46,7 @@ namespace DevExpress.Android.Grid.Providers {
 		/// </summary>
 		protected ImageCellViewProvider (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 		[global::Android.Runtime.RegisterAttribute (".ctor", "()V", "")]
-		public ImageCellViewProvider ()
+		public unsafe ImageCellViewProvider ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means the peer was already bound to an existing Java object, so a

@@ -347,7 +347,7 @@ namespace DevExpress.Android.Navigation.Tabcontrol
             public EventHandler<RemoveItemEventArgs> OnRemoveItemHandler;
             public EventHandler<SetItemEventArgs> OnSetItemHandler;
 
-            public IItemsChangedListenerImplementor (object? sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+            public unsafe IItemsChangedListenerImplementor (object? sender) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
             {
                 if (Handle != IntPtr.Zero)
                     return;

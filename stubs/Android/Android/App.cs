@@ -52,6 +52,8 @@ namespace Android.App
 
     public class Activity : Context
     {
+        Android.Views.Window? window;
+
         public Activity()
         {
         }
@@ -62,7 +64,7 @@ namespace Android.App
 
         public Android.Views.View? CurrentFocus { get; internal set; }
 
-        public Android.Views.Window Window { get; } = new Android.Views.Window();
+        public Android.Views.Window Window => window ??= new Android.Views.Window(this);
 
         // The host calls this to start the activity, as Android's Instrumentation.callActivityOnCreate does.
         public void PerformCreate(Bundle? savedInstanceState) => OnCreate(savedInstanceState);

@@ -1,10 +1,21 @@
-// Stands in for Android.Views of Mono.Android: views hold no pixels on the host.
+// Stands in for Android.Views (and Graphics) of Mono.Android: views hold no pixels on the host.
+using System;
+using Android.Content;
 using Android.OS;
+using Android.Runtime;
 
 namespace Android.Views
 {
     public class View : Java.Lang.Object
     {
+        public View(Context? context)
+        {
+        }
+
+        protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public IBinder? WindowToken => null;
 
         public void ClearFocus()
@@ -12,13 +23,37 @@ namespace Android.Views
         }
     }
 
-    public class ViewGroup : View
+    public abstract class ViewGroup : View
     {
+        protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        protected abstract void OnLayout(bool changed, int l, int t, int r, int b);
     }
 
     public class Window : Java.Lang.Object
     {
-        public View DecorView { get; } = new View();
+        internal Window(Context context) => DecorView = new View(context);
+
+        public View DecorView { get; }
+    }
+
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        internal MotionEvent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+
+    public class GestureDetector : Java.Lang.Object
+    {
+        public class SimpleOnGestureListener : Java.Lang.Object
+        {
+            protected SimpleOnGestureListener(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+            {
+            }
+        }
     }
 }
 
@@ -56,7 +91,28 @@ namespace Android.Media
 namespace Android.Widget
 {
     // Nothing here is called: the type only gives the files' `using Android.Widget;` a namespace.
-    public class FrameLayout : Android.Views.ViewGroup
+    public class Toast : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Graphics
+{
+    public sealed class Rect : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public class Drawable : Java.Lang.Object
+    {
+    }
+}
+
+namespace Kotlin.Enums
+{
+    public interface IEnumEntries : Android.Runtime.IJavaObject
     {
     }
 }

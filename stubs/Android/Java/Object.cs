@@ -1,13 +1,18 @@
-// Stands in for Java.Lang.Object of Mono.Android: peers get handles from a registry instead of a Java VM.
+// Stands in for Java.Lang (Object and friends) of Mono.Android: peers get handles from a registry instead of a Java VM.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
+using Java.Interop;
 
 namespace Java.Lang
 {
-    public class Object : IJavaObject, IDisposable
+    [Register("java/lang/Object", DoNotGenerateAcw = true)]
+    public class Object : IJavaObject, IJavaPeerable, IDisposable
     {
-        static readonly Dictionary<IntPtr, WeakReference<Object>> peers = new();
+        static readonly JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
+
+        // Handle -> peer, held until Dispose as Java would hold a global reference.
+        static readonly Dictionary<IntPtr, Object> peers = new();
         static long lastHandle;
 
         IntPtr handle;
@@ -26,6 +31,12 @@ namespace Java.Lang
 
         public IntPtr Handle => handle;
 
+        public virtual JniPeerMembers JniPeerMembers => _members;
+
+        protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+
+        protected virtual Type ThresholdType => typeof(Object);
+
         internal static IntPtr NewHandle() => new IntPtr(System.Threading.Interlocked.Increment(ref lastHandle));
 
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
@@ -35,7 +46,7 @@ namespace Java.Lang
                     peers.Remove(handle);
                 handle = value;
                 if (value != IntPtr.Zero)
-                    peers[value] = new WeakReference<Object>(this);
+                    peers[value] = this;
             }
         }
 
@@ -44,7 +55,7 @@ namespace Java.Lang
             if (handle == IntPtr.Zero)
                 return null;
             lock (peers) {
-                return peers.TryGetValue(handle, out var peer) && peer.TryGetTarget(out var target) ? target as T : null;
+                return peers.TryGetValue(handle, out var peer) ? peer as T : null;
             }
         }
 
@@ -54,8 +65,41 @@ namespace Java.Lang
         public void Dispose()
         {
             SetHandle(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
-            GC.SuppressFinalize(this);
         }
+    }
+
+    public interface ICharSequence : IJavaObject
+    {
+    }
+
+    public interface IRunnable : IJavaObject
+    {
+        void Run();
+    }
+
+    public sealed class Boolean : Object
+    {
+        public Boolean(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public sealed class Integer : Object
+    {
+        public Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    // The peer JNIEnv.NewString makes for a managed string.
+    internal sealed class String : Object, ICharSequence
+    {
+        readonly string value;
+
+        public String(string value) => this.value = value;
+
+        public override string ToString() => value;
     }
 
     public class Throwable : System.Exception

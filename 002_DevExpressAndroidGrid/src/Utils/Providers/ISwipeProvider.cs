@@ -1,0 +1,9 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace DevExpress.Android.Grid.Utils.Providers {
+	[global::Android.Runtime.Register ("com/devexpress/mivafen/utils/providers/SwipeProvider", DoNotGenerateAcw=true)]
+	public partial interface ISwipeProvider : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
+	}
+}

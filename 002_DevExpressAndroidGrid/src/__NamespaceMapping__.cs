@@ -1,0 +1,9 @@
+using System;
+
+delegate void _JniMarshal_PPI_V (IntPtr jnienv, IntPtr klass, int p0);
+delegate IntPtr _JniMarshal_PPLI_L (IntPtr jnienv, IntPtr klass, IntPtr p0, int p1);
+delegate void _JniMarshal_PPLLLI_V (IntPtr jnienv, IntPtr klass, IntPtr p0, IntPtr p1, IntPtr p2, int p3);
+delegate void _JniMarshal_PPL_V (IntPtr jnienv, IntPtr klass, IntPtr p0);
+delegate int _JniMarshal_PP_I (IntPtr jnienv, IntPtr klass);
+delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
+delegate bool _JniMarshal_PP_Z (IntPtr jnienv, IntPtr klass);

@@ -1,0 +1,6 @@
+using System;
+
+delegate IntPtr _JniMarshal_PPL_L (IntPtr jnienv, IntPtr klass, IntPtr p0);
+delegate void _JniMarshal_PPL_V (IntPtr jnienv, IntPtr klass, IntPtr p0);
+delegate IntPtr _JniMarshal_PP_L (IntPtr jnienv, IntPtr klass);
+delegate void _JniMarshal_PP_V (IntPtr jnienv, IntPtr klass);
