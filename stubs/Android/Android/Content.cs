@@ -1,4 +1,4 @@
-// Stands in for Android.Content (Context, Intent) of Mono.Android: the host plays the Android system.
+// Stands in for Android.Content (Context, Intent, PM), Android.Net, Android.Provider and Android.Manifest of Mono.Android: the host plays the Android system.
 using System;
 using System.Collections.Generic;
 using Android.App;

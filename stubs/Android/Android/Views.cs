@@ -1,4 +1,4 @@
-// Stands in for Android.Views (and Graphics) of Mono.Android: views hold no pixels on the host.
+// Stands in for Android.Views, Media, Widget and Graphics of Mono.Android (and Kotlin.Enums): views hold no pixels on the host.
 using System;
 using Android.Content;
 using Android.OS;

@@ -1,4 +1,4 @@
-// Stands in for Java.Lang (Object and friends) of Mono.Android: peers get handles from a registry instead of a Java VM.
+// Stands in for Java.Lang, Java.IO and Java.Util of Mono.Android: peers get handles from a registry instead of a Java VM.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
