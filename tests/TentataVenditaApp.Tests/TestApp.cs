@@ -19,15 +19,15 @@ public static class TestApp
 
         // Until Mauiprogram.cs is in the build: the domain services and pages as it registers them.
         var collection = new ServiceCollection().AddLogging().AddSingleton<DatabaseContext>();
-        foreach (var type in typeof(DatabaseContext).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract))
+        foreach (var type in typeof(DatabaseContext).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && t.IsPublic))
         {
-            if (type.Name.EndsWith("Service") && type.Namespace!.StartsWith("TentataVenditaApp.Domains"))
+            if (type.Name.EndsWith("Service"))
             {
                 collection.AddSingleton(type);
                 foreach (var contract in type.GetInterfaces().Where(i => i.Name == "I" + type.Name))
                     collection.AddSingleton(contract, sp => sp.GetRequiredService(type));
             }
-            else if (type.IsSubclassOf(typeof(Page)))
+            else if (type.IsSubclassOf(typeof(Page)) || type.Name.EndsWith("ViewModel"))
                 collection.AddTransient(type);
         }
 
