@@ -1,6 +1,7 @@
 using Maui.Android.Headless;
 using Microsoft.Extensions.DependencyInjection;
 using TentataVenditaApp.Data;
+using TentataVenditaApp.Domains.ImportData;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -39,6 +40,19 @@ public static class TestApp
     public static HeadlessPlatform Platform => services.Value != null ? HeadlessPlatform.Current : null;
 
     public static T Get<T>() => Services.GetRequiredService<T>();
+
+    /// <summary>The sample day that tests/servers.sh publishes on the server stand-in.</summary>
+    public static readonly DateTime SampleDay = new(2026, 3, 2);
+
+    public const int SampleAgent = 7;
+
+    /// <summary>Imports the sample day from the server stand-in as ImportDataPage does, into a cleared database.</summary>
+    public static async Task ImportSampleDayAsync()
+    {
+        Assert.True(Environment.GetEnvironmentVariable("TV_BLOB_STORAGE") != null, "TV_BLOB_STORAGE non impostata: avviare i server (tests/servers.sh)");
+        var result = await Get<ISyncService>().SyncFromServerAsync(SampleDay, SampleAgent);
+        Assert.All(result, r => Assert.True(r!.Success, $"{r.Type}: {r.Exception}"));
+    }
 
     /// <summary>Shows the page in the window as the app's navigation would, and waits for it to appear.</summary>
     public static async Task<TPage> ShowAsync<TPage>(TPage page) where TPage : Page
