@@ -224,6 +224,12 @@ public class CollectionViewFeedbackBehavior : Behavior<CollectionView>
 
 public class DevExpressDataGridFeedbackBehavior : Behavior<DataGridView>
 {
+    protected override void OnAttachedTo(DataGridView bindable)
+    {
+        base.OnAttachedTo(bindable);
+        bindable.Tap += OnTap;
+    }
+
     protected override void OnDetachingFrom(DataGridView bindable)
     {
         bindable.Tap -= OnTap;

@@ -8,6 +8,12 @@ namespace TentataVenditaApp.Pages.Common.Behaviors
     /// </summary>
     public class PriorityGradientDataGridRowColorBehavior : Behavior<DataGridView>
     {
+        protected override void OnAttachedTo(DataGridView bindable)
+        {
+            base.OnAttachedTo(bindable);
+            bindable.CustomCellAppearance += OnCustomCellAppearance;
+        }
+
         protected override void OnDetachingFrom(DataGridView bindable)
         {
             bindable.CustomCellAppearance -= OnCustomCellAppearance;

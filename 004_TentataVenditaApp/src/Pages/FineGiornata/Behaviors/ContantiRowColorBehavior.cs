@@ -5,6 +5,12 @@ namespace TentataVenditaApp.Pages.FineGiornata.Behaviors
 {
     public class ContantiRowColorBehavior : Behavior<DataGridView>
     {
+        protected override void OnAttachedTo(DataGridView dataGridView)
+        {
+            base.OnAttachedTo(dataGridView);
+            dataGridView.CustomCellAppearance += OnCustomCellAppearance;
+        }
+
         protected override void OnDetachingFrom(DataGridView dataGridView)
         {
             // The handler is an instance method, so the grid's event keeps this behavior alive

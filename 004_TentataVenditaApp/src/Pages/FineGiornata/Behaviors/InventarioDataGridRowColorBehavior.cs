@@ -6,6 +6,12 @@ namespace TentataVenditaApp.Pages.FineGiornata.Behaviors
 {
     public class InventarioDataGridRowColorBehavior : Behavior<DataGridView>
     {
+        protected override void OnAttachedTo(DataGridView dataGridView)
+        {
+            base.OnAttachedTo(dataGridView);
+            dataGridView.CustomCellAppearance += OnCustomCellAppearance;
+        }
+
         protected override void OnDetachingFrom(DataGridView dataGridView)
         {
             dataGridView.CustomCellAppearance -= OnCustomCellAppearance;
