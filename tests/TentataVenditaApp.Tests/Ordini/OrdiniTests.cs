@@ -25,24 +25,12 @@ public class OrdiniTests
     private const string Printer = "StampanteOrdini";
     private static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
 
-    /// <summary>
-    /// Imports the day and shows the page in a Shell, as the app's window holds one (the view models
-    /// navigate and ask through Shell.Current).
-    /// </summary>
+    /// <summary>Imports the day and shows the page.</summary>
     private static async Task<TPage> OpenAsync<TPage>() where TPage : Page
     {
         await TestApp.ImportSampleDayAsync();
         SharedResources.Agente = await TestApp.Get<IAgenteService>().GetAsync();
         SharedResources.Settings = new Setting { AgenteCod = TestApp.SampleAgent, PrinterName = Printer };
-        var platform = TestApp.Platform;
-        platform.Run(() =>
-        {
-            var shell = new Shell { Items = { new ShellContent { Content = new ContentPage() } } };
-            if (platform.Window == null)
-                platform.CreateWindow(new Application { MainPage = shell }, TestApp.Services);
-            else if (platform.Window.Page is not Shell)
-                platform.Window.Page = shell;
-        });
         return await TestApp.ShowAsync(TestApp.Get<TPage>());
     }
 
