@@ -88,7 +88,8 @@ public partial class DdtEmessiPage : ContentPage
     //Ricavo i dati
     private async Task InizializeAsync(bool force = false)
     {
-        var ddts = await _ddtService.GetDdtWithDetailsAsync();
+        var ddts = await _ddtService.GetAllViewAsync();
+        dataGrid.ItemsSource = ddts;
         isFirstLoad = false;
     }
 
