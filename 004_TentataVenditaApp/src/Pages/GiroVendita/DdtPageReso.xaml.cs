@@ -117,6 +117,11 @@ public partial class DdtPageReso : ContentPage
     private async void btnCerca_Clicked(object sender, EventArgs e)
     {
         var ricercaPage = _serviceProvider.GetRequiredService<RicercaProdottoPage>();
+        ricercaPage.OnProductSelected = async artCod =>
+        {
+            txtArtCod.Value = artCod;
+            await LoadArticolo(artCod);
+        };
         await Navigation.PushModalAsync(ricercaPage);
     }
 

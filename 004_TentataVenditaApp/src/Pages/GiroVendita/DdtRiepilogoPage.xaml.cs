@@ -465,6 +465,7 @@ public partial class DdtRiepilogoPage : ContentPage
             BolData = SharedResources.Agente.HeadDataGiro,
             BolAge = SharedResources.Agente.AgeCod,
             BolCliCons = CodiceCliente,
+            BolPagCod = Ddt?.BolPagCod ?? 0,
             BolImponibile = DdtRows.Sum(x => x.CorImporto),
             BolTotale = DdtRows.Sum(x => x.CorImportoIvato),
             SospesoPrecDdt = sospesoPrecDdt,
