@@ -39,7 +39,7 @@ public partial class DistintaAssegniPage : ContentPage
 
         // Registered only while the page is shown, so a page left underneath never reacts.
         WeakReferenceMessenger.Default.Register<DistintaAssegniPage, ClienteInvalidMessage>(this, (r, m) => txtCliente.Focus());
-        WeakReferenceMessenger.Default.Register<DistintaAssegniPage, AssegnoSelectedMessage>(this, (r, m) => Dispatcher.Dispatch(ConfirmDeleteAsync));
+        WeakReferenceMessenger.Default.Register<DistintaAssegniPage, AssegnoSelectedMessage>(this, (r, m) => Dispatcher.Dispatch(ConfirmDelete));
 
         await _viewModel.LoadDataAsync();
         txtCliente.Focus();
@@ -51,7 +51,7 @@ public partial class DistintaAssegniPage : ContentPage
         WeakReferenceMessenger.Default.UnregisterAll(this);
     }
 
-    private async void ConfirmDeleteAsync()
+    private async void ConfirmDelete()
     {
         var assegno = _viewModel.SelectedAssegno;
         if (assegno == null) return;

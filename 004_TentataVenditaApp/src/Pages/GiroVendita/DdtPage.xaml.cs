@@ -193,13 +193,6 @@ public partial class DdtPage : ContentPage
             return;
         }
 
-        if (articolo.ArtUmisura.ToUpper() == "NR" && (quaCon % 1 != 0 || quaOmaggio % 1 != 0))
-        {
-            await DisplayAlertAsync("Quantità non valida", "Per gli articoli a NR la quantità deve essere intera", "Ok");
-            txtQtaCon.Focus();
-            return;
-        }
-
         // The lot's stock already has the rows of this note taken out (see LoadArticolo).
         if (quaCon + quaOmaggio > lotto.Giacenza)
         {

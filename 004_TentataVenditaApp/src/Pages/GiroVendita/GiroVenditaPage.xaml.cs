@@ -42,7 +42,7 @@ public partial class GiroVenditaPage : ContentPage
         foreach (var cliente in giro)
             cliente.HasSospesoFuoriFido = clientiFuoriFido.Contains(cliente.ClCod);
 
-        dataGrid.ItemsSource = giro.OrderBy(x => x.GirProgr).ToList();
+        dataGrid.ItemsSource = giro;
         dataGrid.SelectedItem = null;
     }
 
