@@ -220,4 +220,23 @@ public class EmissioneDdtTests
 
         Assert.Equal([2m, 1.25m], ddt.DdtRows.Select(r => r.CorQuaCon));
     }
+
+    [Fact]
+    public async Task ParkedNote_ReopensFromDdtPark_WithItsRows_AndItsOwnStockCountedOnce()
+    {
+        await TestApp.ImportSampleDayAsync();
+        await TestApp.Get<IDdtService>().UpsertAsync(new Ddt { BolNum = 1, BolCliCons = "00101", BolData = TestApp.SampleDay, IsTemporary = true },
+            [new DdtRow { CorProg = 1, CorCodArt = 101, CorDesc = "LATTE INTERO 1 LT", CorQuaCon = 40, CorLotto = "L101A", CorScadenza = DateOnly.FromDateTime(TestApp.SampleDay.AddDays(6)) }]);
+        var park = await TestApp.ShowAsync(TestApp.Get<DdtParkPage>());
+        var grid = park.FindByName<DataGridView>("dataGrid");
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 1, Attesa));
+
+        TestApp.Platform.Run(() => grid.SendTap(0));
+        var ddt = await WaitPageAsync<DdtPage>();
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => RowCount(ddt) == 1, Attesa));
+        await LoadByCodeAsync(ddt, 101);
+
+        // 48 loaded, 40 on the note's own row: its stored movement is not taken out a second time.
+        Assert.Equal(8m, TestApp.Platform.Run(() => ((ArticoloLottoGiacenzaDto)ddt.FindByName<DataGridView>("gridLotti").SelectedItem).Giacenza));
+    }
 }
