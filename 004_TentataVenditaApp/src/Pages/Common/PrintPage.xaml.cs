@@ -96,11 +96,14 @@ public partial class PrintPage : ContentPage
 
     private async Task HandleBackNavigation()
     {
-        await Navigation.PopAsync(false);
         if (OnBackCallback != null)
         {
             await OnBackCallback();
         }
+        // Callbacks run with this page still on top, and most of them pop it: it pops itself only
+        // when the callback did not.
+        if (Navigation.NavigationStack.Contains(this))
+            await Navigation.PopAsync(false);
     }
 
     private async void BtnBack_Clicked(object sender, EventArgs e)
@@ -128,12 +131,12 @@ public partial class PrintPage : ContentPage
 
         if (result)
         {
-            await Navigation.PopAsync(false);
-
             if (OnPrintSuccessCallback != null)
             {
                 await OnPrintSuccessCallback();
             }
+            if (Navigation.NavigationStack.Contains(this))
+                await Navigation.PopAsync(false);
         }
 
         ActivityIndicator.IsRunning = false;
