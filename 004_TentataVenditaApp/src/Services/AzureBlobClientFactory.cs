@@ -36,10 +36,11 @@ internal static class AzureBlobClientFactory
             if (SharedResources.Settings == null)
             {
                 // If there is no service provider or no ISettingService, Settings stays null and
-                // the production account is used.
+                // the production account is used. The load runs on the thread pool: waited on the UI
+                // thread, its awaits would wait for the UI thread in turn.
                 var settingService = Microsoft.Maui.IPlatformApplication.Current?.Services.GetService<ISettingService>();
                 if (settingService != null)
-                    SharedResources.Settings = settingService.GetAsync().GetAwaiter().GetResult();
+                    SharedResources.Settings = Task.Run(settingService.GetAsync).GetAwaiter().GetResult();
             }
 
             return SharedResources.Settings?.IsTestEnvironment ?? false;
