@@ -51,6 +51,7 @@ public class RestorePageTests
     public async Task Cerca_WithNoBackupForTheDay_SaysSoAndLeavesRestoreOff()
     {
         var page = await TestApp.ShowAsync(TestApp.Get<RestorePage>());
+        // As on a device with nothing imported yet: the settings are read when the server is reached.
         SharedResources.Settings = null;
         TestApp.Platform.Run(() =>
         {
