@@ -300,11 +300,14 @@ public partial class DdtRiepilogoPage : ContentPage
             printPage.OnPrintSuccessCallback = async () =>
             {
                 await _ddtService.SetPrintedAsync(rifDdt, rifDdtReso);
+                // The print page, then this summary.
+                await Navigation.PopAsync(false);
                 await Navigation.PopAsync(false);
                 if (OnSuccessCallback != null) await OnSuccessCallback.Invoke();
             };
             printPage.OnBackCallback = async () =>
             {
+                await Navigation.PopAsync(false);
                 await Navigation.PopAsync(false);
                 if (OnSuccessCallback != null) await OnSuccessCallback.Invoke();
             };
@@ -354,6 +357,7 @@ public partial class DdtRiepilogoPage : ContentPage
             printPage.OnPrintSuccessCallback = async () =>
             {
                 await _incassoService.SetPrintedAsync(incasso.IncassoId);
+                await Navigation.PopAsync(false);
                 await Navigation.PopAsync(false);
                 if (OnSuccessCallback != null) await OnSuccessCallback.Invoke();
             };
