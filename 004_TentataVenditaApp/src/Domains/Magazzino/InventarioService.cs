@@ -88,7 +88,8 @@ public class InventarioService(DatabaseContext context, ILogger<InventarioServic
                         IsInventarioMandatory = articolo.ArtInventario,
                         ScaricoEffettivo = l.ScaricoEffettivo,
                         GiacenzaAutomezzo = l.GiacenzaAutomezzo,
-                        Resi = l.Resi
+                        Resi = l.Resi,
+                        IsConfirmed = l.IsConfirmed
                     })]
                 };
             })
