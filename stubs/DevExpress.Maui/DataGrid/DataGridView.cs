@@ -103,10 +103,12 @@ public class DataGridView : View
             return false;
 
         var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+        // ValidateCell gets the editor's value: a number column's editor holds a decimal, whatever the field's type.
+        var editorType = column is NumberColumn ? typeof(decimal) : type;
         object newValue;
         try
         {
-            newValue = value == null || value is "" && type != typeof(string) ? null : Convert.ChangeType(value, type, CultureInfo.CurrentCulture);
+            newValue = value == null || value is "" && type != typeof(string) ? null : Convert.ChangeType(value, editorType, CultureInfo.CurrentCulture);
         }
         catch (Exception ex) when (ex is FormatException or InvalidCastException or OverflowException)
         {
@@ -122,7 +124,7 @@ public class DataGridView : View
             return false;
         }
 
-        property.SetValue(item, newValue);
+        property.SetValue(item, newValue == null ? null : Convert.ChangeType(newValue, type, CultureInfo.CurrentCulture));
         UpdateRows();
         return true;
     }
