@@ -24,6 +24,24 @@ public partial class FineGiro : ContentPage
     }
 
     /// <summary>
+    /// Collects the fields that are not read-only, in layout order, and moves Enter from each to
+    /// the next. The previous subscriptions are dropped first, as the page calls this on every
+    /// appearance.
+    /// </summary>
+    private void FindEditableFields()
+    {
+        foreach (var editableField in _editableFields)
+            editableField.Completed -= OnNumericEditCompleted;
+
+        _editableFields = FindChildrenOfType<DevExpress.Maui.Editors.NumericEdit>(MainGrid)
+            .Where(field => !field.IsReadOnly)
+            .ToList();
+
+        foreach (var editableField in _editableFields)
+            editableField.Completed += OnNumericEditCompleted;
+    }
+
+    /// <summary>
     /// Depth-first walk that includes parent itself when it is a T, then its children in layout
     /// order. It descends only through Layout children and ContentView or ScrollView content, so
     /// controls inside other containers are not found.
