@@ -167,7 +167,8 @@ public sealed class HeadlessPlatform : IPlatformApplication
 
     private void Attach(Element element)
     {
-        if (element is Microsoft.Maui.Controls.Application or Microsoft.Maui.Controls.Window or Page && element.Handler == null)
+        // A page put back in the window after leaving it had its handler disconnected: it gets a new one, as on Android.
+        if (element is Microsoft.Maui.Controls.Application or Microsoft.Maui.Controls.Window or Page && element.Handler?.VirtualView == null)
             element.Handler = new HeadlessHandler(mauiContext);
         if (element is Shell or ShellItem or ShellSection)
         {
