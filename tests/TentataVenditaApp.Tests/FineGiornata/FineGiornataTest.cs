@@ -34,6 +34,9 @@ public abstract class FineGiornataTest : IAsyncLifetime
         await TestApp.ShowAsync(new ContentPage());
         TestApp.Platform.Run(() =>
         {
+            // FineGiro's colours, as App.xaml (still out of the build) gives them.
+            foreach (var (key, color) in new[] { ("Primary", "#0E2E50"), ("White", "#FFFFFF"), ("LightGray", "#D3D3D3"), ("MediumGray", "#A0A0A0") })
+                Application.Current!.Resources[key] = Color.FromArgb(color);
             windowPage = TestApp.Platform.Window.Page;
             TestApp.Platform.Window.Page = new Shell { Items = { new ShellContent { Content = new ContentPage() } } };
         });
