@@ -725,9 +725,9 @@ namespace TentataVenditaApp.Domains.Magazzino
 
         public async Task<string> GeneraDocumentScaricoAVenditoreAsync(List<MovimentoMagazzinoDto> rows)
         {
-            // Every printed quantity is multiplied by -1, so a stored -5 prints as 5 and a stored
-            // 5 as -5.
-            int twoRows = -1;
+            // The rows are the on-screen lines, whose quantities are unsigned, so they print as
+            // entered: the barcode rows are what the receiving seller imports, quantity above zero.
+            int twoRows = 1;
             var sb = new StringBuilder();
             var count = 0;
             // Pages here hold 11 rows, so 23 rows make 3 pages.
