@@ -1,0 +1,71 @@
+using Microsoft.Maui.Controls;
+using TentataVenditaApp.Domains.Settings;
+using TentataVenditaApp.Shared;
+using Xunit;
+
+namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
+
+/// <summary>
+/// The stock pages alert and navigate through Shell.Current, as under the app's Shell: while a test
+/// runs the window holds a Shell on the imported sample day, and its earlier page comes back after.
+/// </summary>
+public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
+{
+    protected const string Stampante = "RW420";
+
+    private Page previous;
+
+    public async Task InitializeAsync()
+    {
+        await TestApp.ImportSampleDayAsync();
+        SharedResources.Agente = await TestApp.Get<IAgenteService>().GetAsync();
+        SharedResources.Settings = new Setting { PrinterName = Stampante };
+        if (TestApp.Platform.Window == null)
+            await TestApp.ShowAsync(new ContentPage());
+        previous = TestApp.Platform.Run(() =>
+        {
+            var page = TestApp.Platform.Window.Page;
+            TestApp.Platform.Window.Page = new Shell { Items = { new ShellContent { Content = new ContentPage() } } };
+            return page;
+        });
+    }
+
+    public Task DisposeAsync()
+    {
+        TestApp.Platform.Run(() => TestApp.Platform.Window.Page = previous);
+        return Task.CompletedTask;
+    }
+
+    /// <summary>Pushes the page as the menus do and waits for it to appear.</summary>
+    protected static async Task<TPage> OpenAsync<TPage>() where TPage : Page
+    {
+        var page = TestApp.Get<TPage>();
+        await TestApp.Platform.RunAsync(() => Shell.Current.Navigation.PushAsync(page, false));
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage == page, TimeSpan.FromSeconds(5)));
+        return page;
+    }
+
+    protected static async Task<TPage> WaitForPageAsync<TPage>() where TPage : Page
+    {
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is TPage, TimeSpan.FromSeconds(5)), $"{typeof(TPage).Name} non mostrata: {TestApp.Platform.CurrentPage}");
+        return (TPage)TestApp.Platform.CurrentPage;
+    }
+
+    /// <summary>Presses STAMPA on the print page shown and returns what reached the printer.</summary>
+    protected static async Task<string> PrintAsync()
+    {
+        var file = Path.Combine(Environment.GetEnvironmentVariable("TV_BT_PRINTER_DIR") ?? Path.Combine(Path.GetTempPath(), "printers"), Stampante + ".prn");
+        File.Delete(file);
+        var printPage = await WaitForPageAsync<Pages.Common.PrintPage>();
+        TestApp.Platform.Run(() => printPage.FindByName<Button>("BtnPrint").SendClicked());
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage != printPage, TimeSpan.FromSeconds(10)), "stampa non terminata");
+        return File.ReadAllText(file);
+    }
+
+    protected static async Task<Maui.Android.Headless.PendingDialog> AnswerAsync(string answer)
+    {
+        var dialog = await TestApp.Platform.WaitForDialogAsync(TimeSpan.FromSeconds(5));
+        dialog.Answer(answer);
+        return dialog;
+    }
+}

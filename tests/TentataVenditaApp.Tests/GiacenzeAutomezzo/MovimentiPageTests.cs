@@ -1,0 +1,111 @@
+using DevExpress.Maui.Controls;
+using DevExpress.Maui.DataGrid;
+using DevExpress.Maui.Editors;
+using TentataVenditaApp.Domains.Magazzino;
+using TentataVenditaApp.Pages.GiacenzeAutomezzo;
+using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.ViewModel;
+using Xunit;
+
+namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
+
+public class MovimentiPageTests : GiacenzeAutomezzoTests
+{
+    private static async Task<MovimentiPage> OpenMovimentoAsync(string button)
+    {
+        var menu = await OpenAsync<MovimentiMenuPage>();
+        TestApp.Platform.Run(() => menu.FindByName<Button>(button).SendClicked());
+        return await WaitForPageAsync<MovimentiPage>();
+    }
+
+    private static async Task TypeArticoloAsync(MovimentiPage page, string codice)
+    {
+        TestApp.Platform.Run(() =>
+        {
+            var edit = Form(page).FindByName<TextEdit>("CodiceArticoloEdit");
+            edit.Text = codice;
+            edit.SendCompleted();
+        });
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => Form(page).BindingContext switch
+        {
+            CaricoViewModel carico => carico.Articolo?.ArtCod.ToString() == codice,
+            ScaricoViewModel scarico => scarico.Articolo?.ArtCod.ToString() == codice,
+            _ => false
+        }, TimeSpan.FromSeconds(5)), "articolo non caricato");
+    }
+
+    private static View Form(MovimentiPage page) => page.FindByName<ContentView>("FormHost").Content;
+
+    private static async Task<decimal> GiacenzaAsync(int artCod) =>
+        (await TestApp.Get<IMagazzinoService>().GetGiacenzaArticoliAsync()).Single(g => g.ArtCod == artCod).Giacenza;
+
+    [Fact]
+    public async Task CaricoDaDeposito_TypedRowsAreSavedNumberedAndChangeTheStock()
+    {
+        var page = await OpenMovimentoAsync("BtnCaricoDaDeposito");
+        Assert.True(page.FindByName<Button>("BtnImporta").IsVisible);
+
+        await TypeArticoloAsync(page, "103");
+        TestApp.Platform.Run(() =>
+        {
+            Form(page).FindByName<NumericEdit>("QuantitaEntry").Value = 10;
+            Form(page).FindByName<TextEdit>("LottoEntry").Text = "L103B";
+            Form(page).FindByName<DateEdit>("ScadenzaDatePicker").Date = new DateTime(2026, 6, 30);
+            Form(page).FindByName<DXButton>("AddMovimentoButton").SendClicked();
+        });
+        await TypeArticoloAsync(page, "105");
+        TestApp.Platform.Run(() =>
+        {
+            Form(page).FindByName<NumericEdit>("QuantitaEntry").Value = 2.5m;
+            Form(page).FindByName<TextEdit>("LottoEntry").Text = "L105B";
+            Form(page).FindByName<DXButton>("AddMovimentoButton").SendClicked();
+        });
+        Assert.Equal(2, page.FindByName<DataGridView>("dataGrid").VisibleRowCount);
+
+        TestApp.Platform.Run(() => page.FindByName<Button>("BtnSalva").SendClicked());
+        await WaitForPageAsync<MovimentiMenuPage>();
+
+        var salvati = (await TestApp.Get<IMagazzinoService>().GetAllAsync()).Where(m => m.TipoDocumento == TipoDocumento.CaricoDaDeposito).ToList();
+        Assert.Equal([(103, 10m, "L103B", 1), (105, 2.5m, "L105B", 1)], salvati.Select(m => (m.CodiceArticolo, m.Quantita, m.Lotto, m.NumeroDocumento)));
+        Assert.Equal(50m, await GiacenzaAsync(103));
+        Assert.Equal(15m, await GiacenzaAsync(105));
+    }
+
+    [Fact]
+    public async Task ScaricoAVenditore_CyclesLotsRefusesAboveTheLotStockSavesAndPrints()
+    {
+        var page = await OpenMovimentoAsync("BtnScaricoAVenditore");
+        Assert.False(page.FindByName<Button>("BtnImporta").IsVisible);
+        Assert.Equal("PROSEGUI", page.FindByName<Button>("BtnSalva").Text);
+
+        await TypeArticoloAsync(page, "101");
+        var scarico = (ScaricoViewModel)Form(page).BindingContext;
+        Assert.Equal(("L101A", 48m), (scarico.CurrentLotto.Lotto, scarico.CurrentLotto.Giacenza));
+        TestApp.Platform.Run(() => Form(page).GetVisualTreeDescendants().OfType<DXButton>().Single(b => (string)b.Content == ">").SendClicked());
+        Assert.Equal(("L101B", 24m), (scarico.CurrentLotto.Lotto, scarico.CurrentLotto.Giacenza));
+
+        var quantita = Form(page).FindByName<NumericEdit>("QuantitaEntry");
+        TestApp.Platform.Run(() =>
+        {
+            quantita.Value = 30;
+            quantita.SendCompleted();
+        });
+        Assert.Equal("La quantità supera la giacenza del lotto", (await AnswerAsync("OK")).Message);
+        Assert.Equal(0, page.FindByName<DataGridView>("dataGrid").VisibleRowCount);
+
+        TestApp.Platform.Run(() =>
+        {
+            quantita.Value = 20;
+            quantita.SendCompleted();
+        });
+        Assert.Equal(1, page.FindByName<DataGridView>("dataGrid").VisibleRowCount);
+
+        TestApp.Platform.Run(() => page.FindByName<Button>("BtnSalva").SendClicked());
+        var stampa = await PrintAsync();
+
+        var salvato = (await TestApp.Get<IMagazzinoService>().GetAllAsync()).Single(m => m.TipoDocumento == TipoDocumento.ScaricoAVenditore);
+        Assert.Equal((101, -20m, "L101B", 1), (salvato.CodiceArticolo, salvato.Quantita, salvato.Lotto, salvato.NumeroDocumento));
+        Assert.Equal(52m, await GiacenzaAsync(101));
+        // The barcode carries the rows as the receiving seller's text import reads them.
+        Assert.Contains($"0101|20|L101B|{salvato.Scadenza:dd/MM/yyyy}", stampa);
+    }
+}
