@@ -36,7 +36,7 @@ public partial class MovimentiMenuViewModel : ObservableObject
     {
         // Only these four movement types invalidate the printed change report or the completed
         // inventory. Other types navigate straight away.
-        if (tipoDocumento is TipoDocumento.Reso or TipoDocumento.Presa or TipoDocumento.Consegna or TipoDocumento.Carico)
+        if (tipoDocumento is TipoDocumento.ScaricoAVenditore or TipoDocumento.ScaricoADeposito or TipoDocumento.CaricoDaVenditore or TipoDocumento.CaricoDaDeposito)
         {
             if (await _agenteService.IsStampaVariazioniPrintedAsync())
             {
