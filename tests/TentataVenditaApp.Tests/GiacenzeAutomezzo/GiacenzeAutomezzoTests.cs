@@ -1,5 +1,6 @@
 using Microsoft.Maui.Controls;
 using TentataVenditaApp.Domains.Settings;
+using TentataVenditaApp.Pages.GiacenzeAutomezzo;
 using TentataVenditaApp.Shared;
 using Xunit;
 
@@ -30,11 +31,12 @@ public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
         });
     }
 
-    public Task DisposeAsync()
+    public Task DisposeAsync() => TestApp.Platform.RunAsync(async () =>
     {
-        TestApp.Platform.Run(() => TestApp.Platform.Window.Page = previous);
-        return Task.CompletedTask;
-    }
+        // Closing the pages left open lets them stop listening, as leaving them in the app does.
+        await Shell.Current.Navigation.PopToRootAsync(false);
+        TestApp.Platform.Window.Page = previous;
+    });
 
     /// <summary>Pushes the page as the menus do and waits for it to appear.</summary>
     protected static async Task<TPage> OpenAsync<TPage>() where TPage : Page
@@ -45,20 +47,44 @@ public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
         return page;
     }
 
+    /// <summary>Opens MOVIMENTI and taps the movement type's button.</summary>
+    protected static async Task<MovimentiPage> OpenMovimentoAsync(string button)
+    {
+        var menu = await OpenAsync<MovimentiMenuPage>();
+        TestApp.Platform.Run(() => menu.FindByName<Button>(button).SendClicked());
+        return await WaitForPageAsync<MovimentiPage>();
+    }
+
+    /// <summary>The CaricoView or ScaricoView the page hosts.</summary>
+    protected static View Form(MovimentiPage page) => page.FindByName<ContentView>("FormHost").Content;
+
     protected static async Task<TPage> WaitForPageAsync<TPage>() where TPage : Page
     {
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is TPage, TimeSpan.FromSeconds(5)), $"{typeof(TPage).Name} non mostrata: {TestApp.Platform.CurrentPage}");
         return (TPage)TestApp.Platform.CurrentPage;
     }
 
-    /// <summary>Presses STAMPA on the print page shown and returns what reached the printer.</summary>
+    /// <summary>
+    /// Presses STAMPA on the print page shown, waits for the caller's success callback to end and
+    /// returns what reached the printer.
+    /// </summary>
     protected static async Task<string> PrintAsync()
     {
         var file = Path.Combine(Environment.GetEnvironmentVariable("TV_BT_PRINTER_DIR") ?? Path.Combine(Path.GetTempPath(), "printers"), Stampante + ".prn");
         File.Delete(file);
         var printPage = await WaitForPageAsync<Pages.Common.PrintPage>();
-        TestApp.Platform.Run(() => printPage.FindByName<Button>("BtnPrint").SendClicked());
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage != printPage, TimeSpan.FromSeconds(10)), "stampa non terminata");
+        var printed = new TaskCompletionSource();
+        TestApp.Platform.Run(() =>
+        {
+            var callback = printPage.OnPrintSuccessCallback;
+            printPage.OnPrintSuccessCallback = async () =>
+            {
+                await callback();
+                printed.SetResult();
+            };
+            printPage.FindByName<Button>("BtnPrint").SendClicked();
+        });
+        Assert.True(await Task.WhenAny(printed.Task, Task.Delay(TimeSpan.FromSeconds(10))) == printed.Task, "stampa non terminata");
         return File.ReadAllText(file);
     }
 

@@ -2,6 +2,7 @@ using DevExpress.Maui.Controls;
 using DevExpress.Maui.DataGrid;
 using DevExpress.Maui.Editors;
 using TentataVenditaApp.Domains.Magazzino;
+using TentataVenditaApp.Pages.Common;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo;
 using TentataVenditaApp.Pages.GiacenzeAutomezzo.Movimenti.ViewModel;
 using Xunit;
@@ -10,13 +11,6 @@ namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
 
 public class MovimentiPageTests : GiacenzeAutomezzoTests
 {
-    private static async Task<MovimentiPage> OpenMovimentoAsync(string button)
-    {
-        var menu = await OpenAsync<MovimentiMenuPage>();
-        TestApp.Platform.Run(() => menu.FindByName<Button>(button).SendClicked());
-        return await WaitForPageAsync<MovimentiPage>();
-    }
-
     private static async Task TypeArticoloAsync(MovimentiPage page, string codice)
     {
         TestApp.Platform.Run(() =>
@@ -25,15 +19,14 @@ public class MovimentiPageTests : GiacenzeAutomezzoTests
             edit.Text = codice;
             edit.SendCompleted();
         });
+        // The article's code reaches the form's movement last, once its lots are loaded.
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => Form(page).BindingContext switch
         {
-            CaricoViewModel carico => carico.Articolo?.ArtCod.ToString() == codice,
-            ScaricoViewModel scarico => scarico.Articolo?.ArtCod.ToString() == codice,
+            CaricoViewModel carico => carico.Movimento.ArtCod.ToString() == codice,
+            ScaricoViewModel scarico => scarico.Movimento.ArtCod.ToString() == codice,
             _ => false
         }, TimeSpan.FromSeconds(5)), "articolo non caricato");
     }
-
-    private static View Form(MovimentiPage page) => page.FindByName<ContentView>("FormHost").Content;
 
     private static async Task<decimal> GiacenzaAsync(int artCod) =>
         (await TestApp.Get<IMagazzinoService>().GetGiacenzaArticoliAsync()).Single(g => g.ArtCod == artCod).Giacenza;
@@ -68,6 +61,18 @@ public class MovimentiPageTests : GiacenzeAutomezzoTests
         Assert.Equal([(103, 10m, "L103B", 1), (105, 2.5m, "L105B", 1)], salvati.Select(m => (m.CodiceArticolo, m.Quantita, m.Lotto, m.NumeroDocumento)));
         Assert.Equal(50m, await GiacenzaAsync(103));
         Assert.Equal(15m, await GiacenzaAsync(105));
+    }
+
+    [Fact]
+    public async Task CercaArticolo_TheChosenArticleFillsTheForm()
+    {
+        var page = await OpenMovimentoAsync("BtnCaricoDaVenditore");
+        TestApp.Platform.Run(() => page.FindByName<Button>("BtnCercaArticolo").SendClicked());
+        var grid = (await WaitForPageAsync<RicercaProdottoPage>()).FindByName<DataGridView>("dataGrid");
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 5, TimeSpan.FromSeconds(5)));
+
+        TestApp.Platform.Run(() => grid.SendTap(3));
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => ((CaricoViewModel)Form(page).BindingContext).Movimento.ArtCod == 104, TimeSpan.FromSeconds(5)));
     }
 
     [Fact]
