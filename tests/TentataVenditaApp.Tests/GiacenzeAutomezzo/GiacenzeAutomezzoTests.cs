@@ -12,7 +12,8 @@ namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
 /// </summary>
 public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
 {
-    protected const string Stampante = "RW420";
+    /// <summary>The first printer TV_BT_PAIRED pairs; when it names none, these tests pair one.</summary>
+    protected static readonly string Stampante = PairedPrinter();
 
     private Page previous;
 
@@ -37,6 +38,14 @@ public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
         await Shell.Current.Navigation.PopToRootAsync(false);
         TestApp.Platform.Window.Page = previous;
     });
+
+    private static string PairedPrinter()
+    {
+        var paired = Environment.GetEnvironmentVariable("TV_BT_PAIRED");
+        if (string.IsNullOrWhiteSpace(paired))
+            Environment.SetEnvironmentVariable("TV_BT_PAIRED", paired = "RW420=AA:BB:CC:DD:EE:07");
+        return paired.Split(';')[0].Split('=')[0].Trim();
+    }
 
     /// <summary>Pushes the page as the menus do and waits for it to appear.</summary>
     protected static async Task<TPage> OpenAsync<TPage>() where TPage : Page
