@@ -54,14 +54,17 @@ public static class TestApp
         Assert.All(result, r => Assert.True(r!.Success, $"{r.Type}: {r.Exception}"));
     }
 
-    /// <summary>Shows the page in the window as the app's navigation would, and waits for it to appear.</summary>
+    /// <summary>
+    /// Shows the page in the window as the app's navigation would, and waits for it to appear; the window
+    /// holds a Shell as the app's does (the view models navigate and ask through Shell.Current).
+    /// </summary>
     public static async Task<TPage> ShowAsync<TPage>(TPage page) where TPage : Page
     {
         var platform = HeadlessPlatform.Current;
         await platform.RunAsync(async () =>
         {
             if (platform.Window == null)
-                platform.CreateWindow(new Application { MainPage = new NavigationPage(new ContentPage()) }, Services);
+                platform.CreateWindow(new Application { MainPage = new Shell { Items = { new ShellContent { Content = new ContentPage() } } } }, Services);
             await platform.Window.Page!.Navigation.PushAsync(page, false);
         });
         await platform.WaitUntilAsync(() => platform.CurrentPage == page, TimeSpan.FromSeconds(5));

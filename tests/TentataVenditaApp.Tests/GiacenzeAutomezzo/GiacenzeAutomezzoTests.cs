@@ -7,37 +7,22 @@ using Xunit;
 namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
 
 /// <summary>
-/// The stock pages alert and navigate through Shell.Current, as under the app's Shell: while a test
-/// runs the window holds a Shell on the imported sample day, and its earlier page comes back after.
+/// The stock pages on the imported sample day, with a paired printer; the pages a test leaves open
+/// are closed after it, so they stop listening as leaving them in the app does.
 /// </summary>
 public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
 {
     /// <summary>The first printer TV_BT_PAIRED pairs; when it names none, these tests pair one.</summary>
     protected static readonly string Stampante = PairedPrinter();
 
-    private Page previous;
-
     public async Task InitializeAsync()
     {
         await TestApp.ImportSampleDayAsync();
         SharedResources.Agente = await TestApp.Get<IAgenteService>().GetAsync();
         SharedResources.Settings = new Setting { PrinterName = Stampante };
-        if (TestApp.Platform.Window == null)
-            await TestApp.ShowAsync(new ContentPage());
-        previous = TestApp.Platform.Run(() =>
-        {
-            var page = TestApp.Platform.Window.Page;
-            TestApp.Platform.Window.Page = new Shell { Items = { new ShellContent { Content = new ContentPage() } } };
-            return page;
-        });
     }
 
-    public Task DisposeAsync() => TestApp.Platform.RunAsync(async () =>
-    {
-        // Closing the pages left open lets them stop listening, as leaving them in the app does.
-        await Shell.Current.Navigation.PopToRootAsync(false);
-        TestApp.Platform.Window.Page = previous;
-    });
+    public Task DisposeAsync() => TestApp.Platform.RunAsync(() => Shell.Current.Navigation.PopToRootAsync(false));
 
     private static string PairedPrinter()
     {
@@ -47,14 +32,7 @@ public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
         return paired.Split(';')[0].Split('=')[0].Trim();
     }
 
-    /// <summary>Pushes the page as the menus do and waits for it to appear.</summary>
-    protected static async Task<TPage> OpenAsync<TPage>() where TPage : Page
-    {
-        var page = TestApp.Get<TPage>();
-        await TestApp.Platform.RunAsync(() => Shell.Current.Navigation.PushAsync(page, false));
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage == page, TimeSpan.FromSeconds(5)));
-        return page;
-    }
+    protected static Task<TPage> OpenAsync<TPage>() where TPage : Page => TestApp.ShowAsync(TestApp.Get<TPage>());
 
     /// <summary>Opens MOVIMENTI and taps the movement type's button.</summary>
     protected static async Task<MovimentiPage> OpenMovimentoAsync(string button)
