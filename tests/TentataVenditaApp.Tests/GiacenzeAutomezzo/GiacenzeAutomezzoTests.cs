@@ -7,30 +7,25 @@ using Xunit;
 namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
 
 /// <summary>
-/// The stock pages on the imported sample day, with a paired printer; the pages a test leaves open
-/// are closed after it, so they stop listening as leaving them in the app does.
+/// The stock pages on the imported sample day, on a device paired with the RW420 only; the pages a
+/// test leaves open are closed after it, so they stop listening as leaving them in the app does.
 /// </summary>
 public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
 {
-    /// <summary>The first printer TV_BT_PAIRED pairs; when it names none, these tests pair one.</summary>
-    protected static readonly string Stampante = PairedPrinter();
+    private const string Stampante = "RW420";
+
+    private static readonly string PrinterDir = Directory.CreateTempSubdirectory("tv-printers").FullName;
 
     public async Task InitializeAsync()
     {
+        Environment.SetEnvironmentVariable("TV_BT_PAIRED", Stampante + "=00:11:22:33:44:07");
+        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", PrinterDir);
         await TestApp.ImportSampleDayAsync();
         SharedResources.Agente = await TestApp.Get<IAgenteService>().GetAsync();
         SharedResources.Settings = new Setting { PrinterName = Stampante };
     }
 
     public Task DisposeAsync() => TestApp.Platform.RunAsync(() => Shell.Current.Navigation.PopToRootAsync(false));
-
-    private static string PairedPrinter()
-    {
-        var paired = Environment.GetEnvironmentVariable("TV_BT_PAIRED");
-        if (string.IsNullOrWhiteSpace(paired))
-            Environment.SetEnvironmentVariable("TV_BT_PAIRED", paired = "RW420=AA:BB:CC:DD:EE:07");
-        return paired.Split(';')[0].Split('=')[0].Trim();
-    }
 
     protected static Task<TPage> OpenAsync<TPage>() where TPage : Page => TestApp.ShowAsync(TestApp.Get<TPage>());
 
@@ -57,7 +52,7 @@ public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
     /// </summary>
     protected static async Task<string> PrintAsync()
     {
-        var file = Path.Combine(Environment.GetEnvironmentVariable("TV_BT_PRINTER_DIR") ?? Path.Combine(Path.GetTempPath(), "printers"), Stampante + ".prn");
+        var file = Path.Combine(PrinterDir, Stampante + ".prn");
         File.Delete(file);
         var printPage = await WaitForPageAsync<Pages.Common.PrintPage>();
         var printed = new TaskCompletionSource();
