@@ -31,28 +31,32 @@ public class MovimentiPageTests : GiacenzeAutomezzoTests
     private static async Task<decimal> GiacenzaAsync(int artCod) =>
         (await TestApp.Get<IMagazzinoService>().GetGiacenzaArticoliAsync()).Single(g => g.ArtCod == artCod).Giacenza;
 
+    /// <summary>Types the article's code, then quantity, lot and expiry (none for articles without one), and taps OK.</summary>
+    private static async Task AddCaricoAsync(MovimentiPage page, string codice, decimal quantita, string lotto, DateTime? scadenza = null)
+    {
+        await TypeArticoloAsync(page, codice);
+        TestApp.Platform.Run(() =>
+        {
+            Form(page).FindByName<NumericEdit>("QuantitaEntry").Value = quantita;
+            Form(page).FindByName<TextEdit>("LottoEntry").Text = lotto;
+            Form(page).FindByName<DateEdit>("ScadenzaDatePicker").Date = scadenza;
+            Form(page).FindByName<DXButton>("AddMovimentoButton").SendClicked();
+        });
+    }
+
     [Fact]
     public async Task CaricoDaDeposito_TypedRowsAreSavedNumberedAndChangeTheStock()
     {
         var page = await OpenMovimentoAsync("BtnCaricoDaDeposito");
         Assert.True(page.FindByName<Button>("BtnImporta").IsVisible);
+        var grid = page.FindByName<DataGridView>("dataGrid");
 
-        await TypeArticoloAsync(page, "103");
-        TestApp.Platform.Run(() =>
-        {
-            Form(page).FindByName<NumericEdit>("QuantitaEntry").Value = 10;
-            Form(page).FindByName<TextEdit>("LottoEntry").Text = "L103B";
-            Form(page).FindByName<DateEdit>("ScadenzaDatePicker").Date = new DateTime(2026, 6, 30);
-            Form(page).FindByName<DXButton>("AddMovimentoButton").SendClicked();
-        });
-        await TypeArticoloAsync(page, "105");
-        TestApp.Platform.Run(() =>
-        {
-            Form(page).FindByName<NumericEdit>("QuantitaEntry").Value = 2.5m;
-            Form(page).FindByName<TextEdit>("LottoEntry").Text = "L105B";
-            Form(page).FindByName<DXButton>("AddMovimentoButton").SendClicked();
-        });
-        Assert.Equal(2, page.FindByName<DataGridView>("dataGrid").VisibleRowCount);
+        await AddCaricoAsync(page, "103", 10, "L103B", new DateTime(2026, 6, 30));
+        await AddCaricoAsync(page, "104", 1, "L104B", new DateTime(2026, 6, 30));
+        await AddCaricoAsync(page, "105", 2.5m, "L105B");
+        TestApp.Platform.Run(() => grid.SendTap(1, "Delete"));
+        Assert.Equal("Elimina", (await AnswerAsync("SI")).Title);
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 2, TimeSpan.FromSeconds(5)));
 
         TestApp.Platform.Run(() => page.FindByName<Button>("BtnSalva").SendClicked());
         await WaitForPageAsync<MovimentiMenuPage>();
