@@ -14,7 +14,6 @@ using TentataVenditaApp;
 var dataDir = Environment.GetEnvironmentVariable("TV_DATA_DIR") ??
               Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TentataVendita");
 var platform = HeadlessPlatform.Start(dataDir);
-platform.DialogShown += d => Console.WriteLine(Dialog(d));
 platform.UnhandledException += e => Console.WriteLine($"!! {e.GetType().Name}: {e.Message}");
 Toast.Shown += t => Console.WriteLine($"[toast] {t.Text}");
 Console.WriteLine($"Dati dell'app: {dataDir}");
@@ -37,13 +36,26 @@ while (Console.ReadLine() is { } line)
     Console.WriteLine($"> {line}");
     if (line is "quit" or "exit")
         break;
+    // What a command needs (a dialog to answer, a button to tap) may still be on its way: it waits for it.
+    var until = DateTime.UtcNow.AddSeconds(30);
     try
     {
-        platform.Run(() => Execute(line));
+        while (true)
+        {
+            try
+            {
+                platform.Run(() => Execute(line));
+                break;
+            }
+            catch (KeyNotFoundException) when (DateTime.UtcNow < until)
+            {
+                await Task.Delay(100);
+            }
+        }
     }
     catch (Exception e)
     {
-        Console.WriteLine($"?? {(e.InnerException ?? e).Message}");
+        Console.WriteLine($"?? {e.Message}");
         continue;
     }
 
@@ -90,9 +102,9 @@ void Execute(string line)
             Enter(Find<View>(arg, IsField));
             break;
         case "row":
-            var row = arg.Split(' ');
-            Grid(row.Length > 2 ? row[0] : null).SendTap(int.Parse(row[^2 + (row.Length == 2 ? 1 : 0)]),
-                row.Length > 1 && !int.TryParse(row[^1], out _) ? row[^1] : null);
+            var row = arg.Split(' ').ToList();
+            var n = row.FindIndex(t => int.TryParse(t, out _));
+            Grid(n > 0 ? row[0] : null).SendTap(int.Parse(row[n]), n + 1 < row.Count ? row[n + 1] : null);
             break;
         case "edit":
             var cell = arg.Split(' ', 4);
@@ -100,7 +112,7 @@ void Execute(string line)
                 Console.WriteLine("?? modifica rifiutata");
             break;
         case "answer":
-            var dialog = platform.PendingDialogs.FirstOrDefault() ?? throw new InvalidOperationException("nessun dialogo aperto");
+            var dialog = platform.PendingDialogs.FirstOrDefault() ?? throw new KeyNotFoundException("nessun dialogo aperto");
             dialog.Answer(arg.Length == 0 ? null : arg);
             break;
         case "back":
@@ -163,7 +175,7 @@ T Find<T>(string key, Func<T, bool> kind) where T : View
     var candidates = Visible(platform.CurrentPage).OfType<T>().Where(kind).ToList();
     return candidates.FirstOrDefault(v => key.Length == 0 || string.Equals(v.StyleId, key, StringComparison.OrdinalIgnoreCase)) ??
            candidates.FirstOrDefault(v => string.Equals(Caption(v)?.Trim(), key, StringComparison.OrdinalIgnoreCase)) ??
-           throw new InvalidOperationException($"'{key}' non trovato sulla pagina");
+           throw new KeyNotFoundException($"'{key}' non trovato sulla pagina");
 }
 
 static string Caption(View view) => view switch

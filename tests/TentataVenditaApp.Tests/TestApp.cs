@@ -18,21 +18,7 @@ public static class TestApp
     {
         HeadlessPlatform.Start(Directory.CreateTempSubdirectory("tv-tests").FullName);
 
-        // Until Mauiprogram.cs is in the build: the domain services and pages as it registers them.
-        var collection = new ServiceCollection().AddLogging().AddSingleton<DatabaseContext>();
-        foreach (var type in typeof(DatabaseContext).Assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && t.IsPublic))
-        {
-            if (type.Name.EndsWith("Service"))
-            {
-                collection.AddSingleton(type);
-                foreach (var contract in type.GetInterfaces().Where(i => i.Name == "I" + type.Name))
-                    collection.AddSingleton(contract, sp => sp.GetRequiredService(type));
-            }
-            else if (type.IsSubclassOf(typeof(Page)) || type.Name.EndsWith("ViewModel"))
-                collection.AddTransient(type);
-        }
-
-        return collection.BuildServiceProvider();
+        return MauiProgram.CreateMauiApp().Services;
     });
 
     public static IServiceProvider Services => services.Value;
@@ -56,7 +42,8 @@ public static class TestApp
 
     /// <summary>
     /// Shows the page in the window as the app's navigation would, and waits for it to appear; the window
-    /// holds a Shell as the app's does (the view models navigate and ask through Shell.Current).
+    /// holds a Shell as the app's does (the view models navigate and ask through Shell.Current), and the
+    /// app's resources.
     /// </summary>
     public static async Task<TPage> ShowAsync<TPage>(TPage page) where TPage : Page
     {
@@ -64,7 +51,15 @@ public static class TestApp
         await platform.RunAsync(async () =>
         {
             if (platform.Window == null)
-                platform.CreateWindow(new Application { MainPage = new Shell { Items = { new ShellContent { Content = new ContentPage() } } } }, Services);
+            {
+                // Made before the window's application, which then stays Application.Current.
+                var resources = ((Application)Get<IApplication>()).Resources;
+                platform.CreateWindow(new Application
+                {
+                    Resources = resources,
+                    MainPage = new Shell { Items = { new ShellContent { Content = new ContentPage() } } }
+                }, Services);
+            }
             await platform.Window.Page!.Navigation.PushAsync(page, false);
         });
         await platform.WaitUntilAsync(() => platform.CurrentPage == page, TimeSpan.FromSeconds(5));

@@ -9,14 +9,11 @@ using Xunit;
 namespace TentataVenditaApp.Tests.FineGiornata;
 
 /// <summary>
-/// Each test starts from the imported sample day, with a Shell as the window's page as in the app (the end-of-day view
-/// models navigate and alert through Shell.Current), and a printer of its own; the window gets its page back after.
+/// Each test starts from the imported sample day, with a printer of its own.
 /// </summary>
 public abstract class FineGiornataTest : IAsyncLifetime
 {
     protected static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
-
-    private Page windowPage;
 
     protected string PrinterFile { get; private set; }
 
@@ -32,21 +29,9 @@ public abstract class FineGiornataTest : IAsyncLifetime
 
         // Makes the window, if no test has yet.
         await TestApp.ShowAsync(new ContentPage());
-        TestApp.Platform.Run(() =>
-        {
-            // FineGiro's colours, as App.xaml (still out of the build) gives them.
-            foreach (var (key, color) in new[] { ("Primary", "#0E2E50"), ("White", "#FFFFFF"), ("LightGray", "#D3D3D3"), ("MediumGray", "#A0A0A0") })
-                Application.Current!.Resources[key] = Color.FromArgb(color);
-            windowPage = TestApp.Platform.Window.Page;
-            TestApp.Platform.Window.Page = new Shell { Items = { new ShellContent { Content = new ContentPage() } } };
-        });
     }
 
-    public Task DisposeAsync()
-    {
-        TestApp.Platform.Run(() => TestApp.Platform.Window.Page = windowPage);
-        return Task.CompletedTask;
-    }
+    public Task DisposeAsync() => Task.CompletedTask;
 
     protected static T Find<T>(Page page, Func<T, bool> match) where T : Element =>
         TestApp.Platform.Run(() => page.GetVisualTreeDescendants().OfType<T>().Single(match));

@@ -14,7 +14,7 @@ public class StampeMenuPageTests : FineGiornataTest
     private async Task<StampeMenuPage> OpenAsync(bool fineGiro = true)
     {
         await TestApp.Get<IDdtService>().UpsertAsync(new Ddt { BolNum = 121, BolData = TestApp.SampleDay, BolAge = TestApp.SampleAgent, BolCliCons = "00101", BolImponibile = 100, BolTotale = 110 }, []);
-        await TestApp.Get<MagazzinoService>().InsertBulkAsync([new MovimentoMagazzino { TipoDocumento = TipoDocumento.ScaricoADeposito, CodiceArticolo = 101, Quantita = -6, Lotto = "L101A", Data = TestApp.SampleDay }]);
+        await TestApp.Get<IMagazzinoService>().InsertBulkAsync([new MovimentoMagazzino { TipoDocumento = TipoDocumento.ScaricoADeposito, CodiceArticolo = 101, Quantita = -6, Lotto = "L101A", Data = TestApp.SampleDay }]);
         if (fineGiro)
             await SetKmFinaliAsync(250);
         return await TestApp.ShowAsync(TestApp.Get<StampeMenuPage>());

@@ -11,11 +11,7 @@ namespace TentataVenditaApp.Domains.Magazzino
         ScaricoAVenditore,
         ScaricoADeposito,
         CaricoDaVenditore,
-        CaricoDaDeposito,
-        Reso,
-        Presa,
-        Consegna,
-        Carico
+        CaricoDaDeposito
     }
 
     public interface IMagazzinoService
