@@ -14,6 +14,7 @@ using TentataVenditaApp;
 var dataDir = Environment.GetEnvironmentVariable("TV_DATA_DIR") ??
               Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TentataVendita");
 var platform = HeadlessPlatform.Start(dataDir);
+platform.DialogShown += d => Console.WriteLine(Dialog(d));
 platform.UnhandledException += e => Console.WriteLine($"!! {e.GetType().Name}: {e.Message}");
 Toast.Shown += t => Console.WriteLine($"[toast] {t.Text}");
 Console.WriteLine($"Dati dell'app: {dataDir}");
@@ -223,8 +224,6 @@ string Render()
             text.AppendLine(line);
     }
 
-    foreach (var dialog in platform.PendingDialogs)
-        text.AppendLine(Dialog(dialog));
     return text.ToString();
 }
 

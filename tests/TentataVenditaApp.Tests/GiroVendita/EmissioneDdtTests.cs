@@ -1,6 +1,7 @@
 using DevExpress.Maui.DataGrid;
 using DevExpress.Maui.Editors;
 using TentataVenditaApp.Domains.Articoli;
+using TentataVenditaApp.Domains.Assegni;
 using TentataVenditaApp.Domains.Ddt;
 using TentataVenditaApp.Domains.Incasso;
 using TentataVenditaApp.Domains.Magazzino;
@@ -141,6 +142,45 @@ public class EmissioneDdtTests
         var stampato = File.ReadAllText(stampante);
         Assert.Contains("MOZZARELLA 125 G", stampato);
         Assert.Contains("BURRO 250 G", stampato);
+    }
+
+    [Fact]
+    public async Task PaidByCheque_TheSlipOpensPreloaded_AndOnLeavingItTheNoteIsSavedAndPrinted()
+    {
+        await TestApp.ImportSampleDayAsync();
+        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", Directory.CreateTempSubdirectory("tv-ddt").FullName);
+        Environment.SetEnvironmentVariable("TV_BT_PAIRED", "RW420GM=AA:BB:CC:DD:EE:01");
+        SharedResources.Settings = new Setting { AgenteCod = TestApp.SampleAgent, PrinterName = "RW420GM" };
+        var (giro, ddt) = await OpenDdtAsync("00101");
+        await LoadByCodeAsync(ddt, 101);
+        Add(ddt, 3);
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => RowCount(ddt) == 1, Attesa));
+        TestApp.Platform.Run(() => ddt.FindByName<Button>("btnProsegui").SendClicked());
+        var riepilogo = await WaitPageAsync<DdtRiepilogoPage>();
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => riepilogo.FindByName<Label>("lblImportoTotale").Text != null, Attesa));
+        TestApp.Platform.Run(() =>
+        {
+            riepilogo.FindByName<ChoiceChipGroup>("rbTipoPag").SelectedIndex = 1;
+            riepilogo.FindByName<NumericEdit>("txtIncasso").Value = 3.43m;
+            riepilogo.FindByName<Button>("btnSalvaStampa").SendClicked();
+        });
+
+        var distinta = await WaitPageAsync<TentataVenditaApp.Pages.FineGiornata.DistintaAssegniPage>();
+        TestApp.Platform.Run(() =>
+        {
+            foreach (var (campo, testo) in new[] { ("NUMERO", "A1"), ("ABI", "03069"), ("CAB", "01234") })
+                distinta.GetVisualTreeDescendants().OfType<TextEdit>().Single(e => e.LabelText == campo).Text = testo;
+            distinta.FindByName<Button>("btnAggiungi").SendClicked();
+        });
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => distinta.FindByName<DataGridView>("dataGrid").VisibleRowCount == 1, Attesa));
+        TestApp.Platform.Run(() => distinta.FindByName<Button>("btnIndietro").SendClicked());
+        var print = await WaitPageAsync<PrintPage>();
+        TestApp.Platform.Run(() => print.FindByName<Button>("BtnPrint").SendClicked());
+
+        Assert.Same(giro, await WaitPageAsync<GiroVenditaPage>());
+        var assegno = Assert.Single(await TestApp.Get<IAssegnoService>().GetAllViewAsync());
+        Assert.Equal(("00101", 3.43m), (assegno.DasCliente, assegno.DasImp));
+        Assert.Equal(2, (await TestApp.Get<IIncassoService>().GetByTipoAndNumeroDocumentoAsync("DDT", 1)).TipoPagamento);
     }
 
     [Fact]

@@ -7,7 +7,7 @@ namespace TentataVenditaApp.Tests.Start;
 public class HostTests
 {
     [Fact]
-    public async Task ANewAgentIsSentToTheImport_AndAfterItTheMainMenuShows()
+    public async Task ANewAgentIsSentToTheImport_AfterItTheMainMenuShows_AndAWrongSettingsPasswordIsRefused()
     {
         var root = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(root, "TentataVendita.sln")))
@@ -24,6 +24,9 @@ public class HostTests
             type DatePickerGiro {TestApp.SampleDay:dd/MM/yyyy}
             tap IMPORTA DATI
             answer Ok
+            tap IMPOSTAZIONI
+            answer 1234
+            answer OK
             quit
 
             """);
@@ -33,5 +36,6 @@ public class HostTests
         Assert.Contains("=== ImportDataPage", output);
         Assert.Contains("<< Alert: Sincronizzazione - Sincronizzazione completata", output);
         Assert.Matches("(?s)answer Ok.*=== MainPage", output);
+        Assert.Contains("<< Alert: Accesso negato - Password non valida.", output);
     }
 }
