@@ -15,17 +15,13 @@ public abstract class FineGiornataTest : IAsyncLifetime
 {
     protected static readonly TimeSpan Wait = TimeSpan.FromSeconds(5);
 
-    protected string PrinterFile { get; private set; }
+    protected static string PrinterFile => StampanteDiProva.File;
 
     public async Task InitializeAsync()
     {
         await TestApp.ImportSampleDayAsync();
 
-        var dir = Directory.CreateTempSubdirectory("tv-printers").FullName;
-        Environment.SetEnvironmentVariable("TV_BT_PAIRED", "RW420GM=AA:BB:CC:DD:EE:09");
-        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", dir);
-        PrinterFile = Path.Combine(dir, "RW420GM.prn");
-        SharedResources.Settings = new Setting { AgenteCod = TestApp.SampleAgent, PrinterName = "RW420GM" };
+        StampanteDiProva.Collega();
 
         // Makes the window, if no test has yet.
         await TestApp.ShowAsync(new ContentPage());

@@ -12,17 +12,11 @@ namespace TentataVenditaApp.Tests.GiacenzeAutomezzo;
 /// </summary>
 public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
 {
-    private const string Stampante = "RW420";
-
-    private static readonly string PrinterDir = Directory.CreateTempSubdirectory("tv-printers").FullName;
-
     public async Task InitializeAsync()
     {
-        Environment.SetEnvironmentVariable("TV_BT_PAIRED", Stampante + "=00:11:22:33:44:07");
-        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", PrinterDir);
         await TestApp.ImportSampleDayAsync();
         SharedResources.Agente = await TestApp.Get<IAgenteService>().GetAsync();
-        SharedResources.Settings = new Setting { PrinterName = Stampante };
+        StampanteDiProva.Collega();
     }
 
     public Task DisposeAsync() => TestApp.Platform.RunAsync(() => Shell.Current.Navigation.PopToRootAsync(false));
@@ -52,7 +46,7 @@ public abstract class GiacenzeAutomezzoTests : IAsyncLifetime
     /// </summary>
     protected static async Task<string> PrintAsync()
     {
-        var file = Path.Combine(PrinterDir, Stampante + ".prn");
+        var file = StampanteDiProva.File;
         File.Delete(file);
         var printPage = await WaitForPageAsync<Pages.Common.PrintPage>();
         var printed = new TaskCompletionSource();

@@ -81,10 +81,7 @@ public class EmissioneDdtTests
     public async Task SalvaEStampa_StoresTheNoteRowsStockBalanceAndReceipt_PrintsIt_AndClosesTheStop()
     {
         await TestApp.ImportSampleDayAsync();
-        var stampante = Path.Combine(Directory.CreateTempSubdirectory("tv-ddt").FullName, "RW420GM.prn");
-        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", Path.GetDirectoryName(stampante));
-        Environment.SetEnvironmentVariable("TV_BT_PAIRED", "RW420GM=AA:BB:CC:DD:EE:01");
-        SharedResources.Settings = new Setting { AgenteCod = TestApp.SampleAgent, PrinterName = "RW420GM" };
+        StampanteDiProva.Collega();
         var (giro, ddt) = await OpenDdtAsync("00101");
 
         // By code: 3 milk; through the search: 10 mozzarella plus the one free the 10+1 offer allows.
@@ -139,7 +136,7 @@ public class EmissioneDdtTests
         var incasso = await TestApp.Get<IIncassoService>().GetByTipoAndNumeroDocumentoAsync("DDT", 1);
         Assert.Equal(("00101", 7.90m, 1), (incasso.IncassoCodCli, incasso.IncassoImporto, incasso.TipoPagamento));
 
-        var stampato = File.ReadAllText(stampante);
+        var stampato = File.ReadAllText(StampanteDiProva.File);
         Assert.Contains("MOZZARELLA 125 G", stampato);
         Assert.Contains("BURRO 250 G", stampato);
     }
@@ -148,9 +145,7 @@ public class EmissioneDdtTests
     public async Task PaidByCheque_TheSlipOpensPreloaded_AndOnLeavingItTheNoteIsSavedAndPrinted()
     {
         await TestApp.ImportSampleDayAsync();
-        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", Directory.CreateTempSubdirectory("tv-ddt").FullName);
-        Environment.SetEnvironmentVariable("TV_BT_PAIRED", "RW420GM=AA:BB:CC:DD:EE:01");
-        SharedResources.Settings = new Setting { AgenteCod = TestApp.SampleAgent, PrinterName = "RW420GM" };
+        StampanteDiProva.Collega();
         var (giro, ddt) = await OpenDdtAsync("00101");
         await LoadByCodeAsync(ddt, 101);
         Add(ddt, 3);

@@ -1,4 +1,3 @@
-using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Pages.Common;
 using TentataVenditaApp.Pages.InizioGiro;
 using TentataVenditaApp.Shared;
@@ -8,15 +7,12 @@ namespace TentataVenditaApp.Tests.Printing;
 
 public class PrintPageTests
 {
-    private static readonly string PrinterDir = Directory.CreateTempSubdirectory("tv-printers").FullName;
-
     /// <summary>The loading DDT from INIZIO GIRO, on a device paired with the RW420 only.</summary>
     private static async Task<(InizioGiroPageMenu Menu, PrintPage Print)> OpenPrintAsync(string printerName)
     {
-        Environment.SetEnvironmentVariable("TV_BT_PAIRED", "RW420=00:11:22:33:44:55");
-        Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", PrinterDir);
         await TestApp.ImportSampleDayAsync();
-        SharedResources.Settings = new Setting { PrinterName = printerName };
+        StampanteDiProva.Collega();
+        SharedResources.Settings.PrinterName = printerName;
         var menu = await TestApp.ShowAsync(TestApp.Get<InizioGiroPageMenu>());
         TestApp.Platform.Run(() => menu.FindByName<Button>("BtnStampaDDtCarico").SendClicked());
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is PrintPage, TimeSpan.FromSeconds(5)));
@@ -26,13 +22,12 @@ public class PrintPageTests
     [Fact]
     public async Task Stampa_SendsTheDocumentToThePrinterAndReturnsToTheMenu()
     {
-        File.Delete(Path.Combine(PrinterDir, "RW420.prn"));
         var (menu, print) = await OpenPrintAsync("RW420");
 
         TestApp.Platform.Run(() => print.FindByName<Button>("BtnPrint").SendClicked());
 
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage == menu, TimeSpan.FromSeconds(5)));
-        var printed = File.ReadAllText(Path.Combine(PrinterDir, "RW420.prn"));
+        var printed = File.ReadAllText(StampanteDiProva.File);
         Assert.StartsWith("! 0 200 200 1580 1", printed);
         Assert.Contains($"DDT XE N. {SharedResources.Agente.AgeBollaXe}", printed);
     }
@@ -48,6 +43,6 @@ public class PrintPageTests
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => logs.Text.Contains("ERRORE: Connessione fallita a ZQ520"), TimeSpan.FromSeconds(5)));
         Assert.Contains("Stampante ZQ520 non trovata tra i dispositivi associati", logs.Text);
         Assert.Same(print, TestApp.Platform.CurrentPage);
-        Assert.False(File.Exists(Path.Combine(PrinterDir, "ZQ520.prn")));
+        Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(StampanteDiProva.File)!, "ZQ520.prn")));
     }
 }

@@ -1,10 +1,10 @@
 using TentataVenditaApp.Domains.Settings;
 using TentataVenditaApp.Shared;
 
-namespace TentataVenditaApp.Tests.GiroVendita;
+namespace TentataVenditaApp.Tests;
 
 /// <summary>The Settings' printer, paired on the device stand-in: what PrintPage sends to it lands in File.</summary>
-internal static class StampanteDiProva
+public static class StampanteDiProva
 {
     public static readonly string File = Path.Combine(Directory.CreateTempSubdirectory("tv-printers").FullName, "RW420.prn");
 
@@ -13,7 +13,7 @@ internal static class StampanteDiProva
     {
         Environment.SetEnvironmentVariable("TV_BT_PAIRED", "RW420=00:11:22:33:44:55");
         Environment.SetEnvironmentVariable("TV_BT_PRINTER_DIR", Path.GetDirectoryName(File));
-        SharedResources.Settings = new Setting { PrinterName = "RW420" };
+        SharedResources.Settings = new Setting { AgenteCod = TestApp.SampleAgent, PrinterName = "RW420" };
         System.IO.File.Delete(File);
     }
 
