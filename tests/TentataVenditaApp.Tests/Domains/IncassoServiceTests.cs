@@ -22,10 +22,10 @@ public class IncassoServiceTests
 
         var incasso = await incassi.UpsertAsync(new Incasso { IncassoCodCli = "00102", TipoDocumento = "INCASSO", IncassoImporto = 170, IncassoData = giorno });
 
-        var spalmati = (await sospesi.GetAsync()).ToDictionary(s => s.SosNumDoc, s => s.SosIncasso);
-        Assert.Equal(50m, spalmati["D1"]);
-        // The last balance also takes what is left over.
-        Assert.Equal(120m, spalmati["F1"]);
+        var spalmati = (await sospesi.GetAsync()).ToDictionary(s => s.SosNumDoc, s => (s.SosIncasso, s.SosIncassoUltimaRicevuta));
+        Assert.Equal((50m, 50m), spalmati["D1"]);
+        // The last balance also takes what is left over, all of it paid by this receipt.
+        Assert.Equal((120m, 120m), spalmati["F1"]);
 
         await incassi.DeleteAsync(incasso.IncassoId);
         Assert.All(await sospesi.GetAsync(), s => Assert.Equal(0m, s.SosIncasso));

@@ -11,18 +11,39 @@ public class DdtParkPageTests
 {
     private static readonly TimeSpan Attesa = TimeSpan.FromSeconds(5);
 
-    /// <summary>A DDT saved in park (as SALVA IN PARK leaves it) for 00103, shown in DDT IN PARK.</summary>
-    private static async Task<(DdtParkPage Page, DataGridView Grid, Ddt Ddt)> ParcheggiaAsync()
+    private static DdtRow Riga(int prog, int artCod, string lotto, string famiglia) =>
+        new() { CorProg = prog, CorCodArt = artCod, CorDesc = $"ARTICOLO {artCod}", CorQuaCon = 10, CorUMisura = "PZ", CorPrezzo = 1, CorPercIva = 4, CorImporto = 10, CorImportoIvato = 10.40m, CorLotto = lotto, CorSiglaSconto = famiglia };
+
+    /// <summary>A DDT saved in park (as SALVA IN PARK leaves it), shown in DDT IN PARK: by default 00103's, of 10 milk.</summary>
+    private static async Task<(DdtParkPage Page, DataGridView Grid, Ddt Ddt)> ParcheggiaAsync(string cliente = "00103", params DdtRow[] righe)
     {
         await TestApp.ImportSampleDayAsync();
         StampanteDiProva.Collega();
         var ddt = await TestApp.Get<IDdtService>().UpsertAsync(
-            new Ddt { BolNum = 1, BolData = TestApp.SampleDay, BolAge = TestApp.SampleAgent, BolCliCons = "00103", BolImponibile = 10, BolTotale = 10.40m, IsTemporary = true, TipoPagamentoTemp = 1 },
-            [new DdtRow { CorProg = 1, CorCodArt = 101, CorDesc = "LATTE INTERO 1 LT", CorQuaCon = 10, CorUMisura = "PZ", CorPrezzo = 1, CorPercIva = 4, CorImporto = 10, CorImportoIvato = 10.40m, CorLotto = "L101A" }]);
+            new Ddt { BolNum = 1, BolData = TestApp.SampleDay, BolAge = TestApp.SampleAgent, BolCliCons = cliente, BolImponibile = 10, BolTotale = 10.40m, IsTemporary = true, TipoPagamentoTemp = 1 },
+            righe.Length > 0 ? [.. righe] : [Riga(1, 101, "L101A", "LA")]);
         var page = await TestApp.ShowAsync(TestApp.Get<DdtParkPage>());
         var grid = page.FindByName<DataGridView>("dataGrid");
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 1, Attesa));
         return (page, grid, ddt);
+    }
+
+    /// <summary>Resumes the parked DDT from DDT IN PARK with the rows it had, then PROSEGUI, SALVA E STAMPA and STAMPA.</summary>
+    private static async Task EmettiAsync(DdtParkPage page, DataGridView grid, params int[] articoli)
+    {
+        TestApp.Platform.Run(() => grid.SendTap(0, "AnaDesc"));
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is DdtPage, Attesa));
+        var ddtPage = (DdtPage)TestApp.Platform.CurrentPage;
+        var righe = ddtPage.FindByName<DataGridView>("dataGrid");
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => righe.VisibleRowCount == articoli.Length, Attesa));
+        Assert.Equal(articoli, TestApp.Platform.Run(() => ddtPage.DdtRows.Select(r => r.CorCodArt)));
+
+        TestApp.Platform.Run(() => ddtPage.FindByName<Button>("btnProsegui").SendClicked());
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is DdtRiepilogoPage r && r.FindByName<Label>("lblImportoTotale").Text != null, Attesa));
+        TestApp.Platform.Run(() => TestApp.Platform.CurrentPage.FindByName<Button>("btnSalvaStampa").SendClicked());
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is PrintPage, Attesa));
+        TestApp.Platform.Run(() => TestApp.Platform.CurrentPage.FindByName<Button>("BtnPrint").SendClicked());
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage == page && grid.VisibleRowCount == 0, Attesa));
     }
 
     [Fact]
@@ -30,23 +51,27 @@ public class DdtParkPageTests
     {
         var (page, grid, ddt) = await ParcheggiaAsync();
 
-        TestApp.Platform.Run(() => grid.SendTap(0, "AnaDesc"));
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is DdtPage, Attesa));
-        var ddtPage = (DdtPage)TestApp.Platform.CurrentPage;
-        var righe = ddtPage.FindByName<DataGridView>("dataGrid");
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => righe.VisibleRowCount == 1, Attesa));
-        Assert.Equal(101, TestApp.Platform.Run(() => ((DdtRow)righe.GetRowItem(0)).CorCodArt));
+        await EmettiAsync(page, grid, 101);
 
-        TestApp.Platform.Run(() => ddtPage.FindByName<Button>("btnProsegui").SendClicked());
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is DdtRiepilogoPage r && r.FindByName<Label>("lblImportoTotale").Text != null, Attesa));
-        TestApp.Platform.Run(() => TestApp.Platform.CurrentPage.FindByName<Button>("btnSalvaStampa").SendClicked());
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is PrintPage, Attesa));
-        TestApp.Platform.Run(() => TestApp.Platform.CurrentPage.FindByName<Button>("BtnPrint").SendClicked());
-
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage == page && grid.VisibleRowCount == 0, Attesa));
         var emesso = Assert.Single(await TestApp.Get<IDdtService>().GetAllViewAsync());
         Assert.Equal((ddt.BolRif, 1, 1), (emesso.BolRif, emesso.BolNum, emesso.BolPrintCount));
         Assert.Equal(2, StampanteDiProva.Copie());
+    }
+
+    [Fact]
+    public async Task ParkedDdt_SplitByPaymentCode_OnlyTheMainNoteTakesItsPlace_AndEveryNoteIsPrinted()
+    {
+        // 00102's group pays mozzarella (family FO) with its own code: it goes on a note of its own.
+        var (page, grid, ddt) = await ParcheggiaAsync("00102", Riga(1, 102, "L102A", "YO"), Riga(2, 104, "L104A", "FO"));
+
+        await EmettiAsync(page, grid, 102, 104);
+
+        var emessi = (await TestApp.Get<IDdtService>().GetAllAsync()).OrderBy(d => d.BolNum).ToList();
+        Assert.Equal([(ddt.BolRif, 1, 2, true), (emessi[1].BolRif, 2, 1, true)], emessi.Select(d => (d.BolRif, d.BolNum, d.BolPagCod, d.BolPrinted)));
+        Assert.Equal([102], (await TestApp.Get<IDdtService>().GetRowsAsync(ddt.BolRif)).Select(r => r.CorCodArt));
+        Assert.Equal([104], (await TestApp.Get<IDdtService>().GetRowsAsync(emessi[1].BolRif)).Select(r => r.CorCodArt));
+        // Two copies of each note.
+        Assert.Equal(4, StampanteDiProva.Copie());
     }
 
     [Fact]

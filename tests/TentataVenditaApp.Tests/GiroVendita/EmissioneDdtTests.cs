@@ -126,14 +126,14 @@ public class EmissioneDdtTests
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => stops.VisibleRowCount == 3, Attesa));
 
         var bolla = Assert.Single(await TestApp.Get<IDdtService>().GetAllAsync());
-        Assert.Equal(("00101", 1, 7.60m, 7.90m, 1, true, false), (bolla.BolCliCons, bolla.BolNum, bolla.BolImponibile, bolla.BolTotale, bolla.BolPagCod, bolla.BolPrinted, bolla.IsTemporary));
+        Assert.Equal(("00101", 101, 7.60m, 7.90m, 1, true, false), (bolla.BolCliCons, bolla.BolNum, bolla.BolImponibile, bolla.BolTotale, bolla.BolPagCod, bolla.BolPrinted, bolla.IsTemporary));
         var righe = (await TestApp.Get<IDdtService>().GetRowsAsync(bolla.BolRif)).OrderBy(r => r.CorProg).Select(r => (r.CorProg, r.CorCodArt, r.CorLotto, r.CorImportoIvato));
         Assert.Equal([(1, 101, "L101A", 3.43m), (2, 104, "L104A", 9.36m), (3, 103, "L103R", -4.89m)], righe);
-        var movimenti = (await TestApp.Get<IMagazzinoService>().GetMovimentiMagazzinoByDocumentAsync(1)).Where(m => m.TipoDocumento == TipoDocumento.Ddt);
+        var movimenti = (await TestApp.Get<IMagazzinoService>().GetMovimentiMagazzinoByDocumentAsync(101)).Where(m => m.TipoDocumento == TipoDocumento.Ddt);
         Assert.Equal([(101, -3m), (103, 2m), (104, -11m)], movimenti.Select(m => (m.CodiceArticolo, m.Quantita)).OrderBy(m => m.CodiceArticolo));
-        var sospeso = await TestApp.Get<ISospesoService>().GetAsync("00101", "1");
+        var sospeso = await TestApp.Get<ISospesoService>().GetAsync("00101", "101");
         Assert.Equal(("B", 7.90m, 7.90m), (sospeso.SosTipoDoc, sospeso.SosTotDoc, sospeso.SosIncasso));
-        var incasso = await TestApp.Get<IIncassoService>().GetByTipoAndNumeroDocumentoAsync("DDT", 1);
+        var incasso = await TestApp.Get<IIncassoService>().GetByTipoAndNumeroDocumentoAsync("DDT", 101);
         Assert.Equal(("00101", 7.90m, 1), (incasso.IncassoCodCli, incasso.IncassoImporto, incasso.TipoPagamento));
 
         var stampato = File.ReadAllText(StampanteDiProva.File);
@@ -146,13 +146,15 @@ public class EmissioneDdtTests
     {
         await TestApp.ImportSampleDayAsync();
         StampanteDiProva.Collega();
-        var (giro, ddt) = await OpenDdtAsync("00101");
+        // 00104 pays on delivery: the summary asks for the amount.
+        var (giro, ddt) = await OpenDdtAsync("00104");
         await LoadByCodeAsync(ddt, 101);
         Add(ddt, 3);
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => RowCount(ddt) == 1, Attesa));
         TestApp.Platform.Run(() => ddt.FindByName<Button>("btnProsegui").SendClicked());
         var riepilogo = await WaitPageAsync<DdtRiepilogoPage>();
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => riepilogo.FindByName<Label>("lblImportoTotale").Text != null, Attesa));
+        Assert.True(riepilogo.FindByName<Grid>("gridIncasso").IsVisible);
         TestApp.Platform.Run(() =>
         {
             riepilogo.FindByName<ChoiceChipGroup>("rbTipoPag").SelectedIndex = 1;
@@ -174,8 +176,8 @@ public class EmissioneDdtTests
 
         Assert.Same(giro, await WaitPageAsync<GiroVenditaPage>());
         var assegno = Assert.Single(await TestApp.Get<IAssegnoService>().GetAllViewAsync());
-        Assert.Equal(("00101", 3.43m), (assegno.DasCliente, assegno.DasImp));
-        Assert.Equal(2, (await TestApp.Get<IIncassoService>().GetByTipoAndNumeroDocumentoAsync("DDT", 1)).TipoPagamento);
+        Assert.Equal(("00104", 3.43m), (assegno.DasCliente, assegno.DasImp));
+        Assert.Equal(2, (await TestApp.Get<IIncassoService>().GetByTipoAndNumeroDocumentoAsync("DDT", 101)).TipoPagamento);
     }
 
     [Fact]

@@ -12,15 +12,15 @@ public class IncassiPageTests
 {
     private static readonly TimeSpan Attesa = TimeSpan.FromSeconds(5);
 
-    /// <summary>INCASSI lists the customers with an open balance (00102 on the sample day); a tap opens the receipt.</summary>
+    /// <summary>INCASSI lists the customers with an open balance (00102 and 00103 on the sample day); a tap on 00103 opens its receipt.</summary>
     private static async Task<(IncassiPage Incassi, DdtRiepilogoPage Ricevuta)> ApriRicevutaAsync()
     {
         await TestApp.ImportSampleDayAsync();
         StampanteDiProva.Collega();
         var page = await TestApp.ShowAsync(TestApp.Get<IncassiPage>());
         var grid = page.FindByName<DataGridView>("dataGrid");
-        Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 1, Attesa));
-        TestApp.Platform.Run(() => grid.SendTap(0, "AnaRag1"));
+        Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 2, Attesa));
+        TestApp.Platform.Run(() => grid.SendTap(1, "AnaRag1"));
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is DdtRiepilogoPage r && r.FindByName<Label>("lblImportoTotale").Text != null, Attesa));
         return (page, (DdtRiepilogoPage)TestApp.Platform.CurrentPage);
     }
@@ -35,18 +35,20 @@ public class IncassiPageTests
     public async Task SalvaEStampa_StoresThePrintedReceiptAndLowersTheBalance()
     {
         var (incassi, ricevuta) = await ApriRicevutaAsync();
-        Assert.Equal(136.40m, decimal.Parse(ricevuta.FindByName<Label>("lblImportoTotale").Text));
+        Assert.Equal(20.08m, decimal.Parse(ricevuta.FindByName<Label>("lblImportoTotale").Text));
 
-        SalvaEStampa(ricevuta, 100);
+        SalvaEStampa(ricevuta, 12.50m);
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage is PrintPage, Attesa));
         TestApp.Platform.Run(() => TestApp.Platform.CurrentPage.FindByName<Button>("BtnPrint").SendClicked());
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => TestApp.Platform.CurrentPage == incassi, Attesa));
 
         Assert.Equal(2, StampanteDiProva.Copie());
-        var incasso = Assert.Single(await TestApp.Get<IIncassoService>().GetByClienteAsync("00102"));
+        var incasso = Assert.Single(await TestApp.Get<IIncassoService>().GetByClienteAsync("00103"));
         // Day 61 of the year, first receipt.
-        Assert.Equal(("INCASSO", 61001, 100m, 1), (incasso.TipoDocumento, incasso.NumeroDocumento, incasso.IncassoImporto, incasso.IncassoPrintCount));
-        Assert.Equal(100m, Assert.Single(await TestApp.Get<ISospesoService>().GetAsync("00102")).SosIncasso);
+        Assert.Equal(("INCASSO", 61001, 12.50m, 1), (incasso.TipoDocumento, incasso.NumeroDocumento, incasso.IncassoImporto, incasso.IncassoPrintCount));
+        // The receipt prints 12.50 as paid today, nothing as paid before.
+        var sospeso = Assert.Single(await TestApp.Get<ISospesoService>().GetAsync("00103"));
+        Assert.Equal((12.50m, 12.50m), (sospeso.SosIncasso, sospeso.SosIncassoUltimaRicevuta));
     }
 
     [Theory]
@@ -61,6 +63,6 @@ public class IncassiPageTests
         Assert.Equal(messaggio, alert.Message);
         alert.Answer("OK");
         Assert.Same(ricevuta, TestApp.Platform.CurrentPage);
-        Assert.Empty(await TestApp.Get<IIncassoService>().GetByClienteAsync("00102"));
+        Assert.Empty(await TestApp.Get<IIncassoService>().GetByClienteAsync("00103"));
     }
 }

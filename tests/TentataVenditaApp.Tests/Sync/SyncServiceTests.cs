@@ -60,7 +60,7 @@ public class SyncServiceTests
         Assert.Equal(0.99m, (await Get<IPrezzoParticolareService>().GetAsync("00103", 101))!.PpePrezzo);
         Assert.Equal(72m, (await Get<IMagazzinoService>().GetGiacenzaArticoliByDocumentTypeAsync(TipoDocumento.CaricoIniziale)).Single(x => x.ArtCod == 101).Giacenza);
         Assert.Equal(2, (await Get<IMagazzinoService>().GetLottiDisponibiliByArticoloAsync(101)).Count);
-        Assert.Equal("00102", (await Get<ISospesoService>().GetAsync()).Single().SosCodCli);
+        Assert.Equal(["00102", "00103"], (await Get<ISospesoService>().GetAsync()).Select(s => s.SosCodCli));
         Assert.Equal(2, (await Get<ITipoProdottoOrdineService>().GetAsync()).Count);
         Assert.Equal(0.42m, (await Get<IOffertaService>().GetAsync(102, 2))!.Single().Prezzo);
         Assert.Equal([104], (await Get<IOffertaService>().GetOmaggiAsync(101, 1))!.Single().OffertaOmaggiCodArtControllo);

@@ -218,7 +218,7 @@ public class IncassoService : IIncassoService
               sospeso.SosIncasso += incasso.IncassoImporto;
               if (incasso.TipoDocumento == DocumentoType.INCASSO)
               {
-                sospeso.SosIncassoUltimaRicevuta = incasso.IncassoImporto;
+                sospeso.SosIncassoUltimaRicevuta += incasso.IncassoImporto;
               }
               sospeso.SosDataInc = incasso.IncassoData;
               sospeso.SosNumRic = incasso.NumeroDocumento;
@@ -268,7 +268,7 @@ public class IncassoService : IIncassoService
               sospeso.SosIncasso += incasso.IncassoImporto;
               if (incasso.TipoDocumento == DocumentoType.INCASSO)
               {
-                sospeso.SosIncassoUltimaRicevuta = incasso.IncassoImporto;
+                sospeso.SosIncassoUltimaRicevuta += incasso.IncassoImporto;
               }
               sospeso.SosDataInc = incasso.IncassoData;
               sospeso.SosNumRic = incasso.NumeroDocumento;

@@ -259,6 +259,8 @@ public partial class DdtRiepilogoPage : ContentPage
             // The main note must be saved before DdtRows is reassigned below, because SaveDdt and
             // SaveIncasso read the current DdtRows.
             await SaveIncasso(ddt, "DDT");
+            // Only the main note takes the place of a parked one: the notes below are new.
+            Ddt.BolRif = 0;
 
             var rifDdt = ddt.BolRif;
             var rifDdtReso = 0;
@@ -300,6 +302,7 @@ public partial class DdtRiepilogoPage : ContentPage
             printPage.OnPrintSuccessCallback = async () =>
             {
                 await _ddtService.SetPrintedAsync(rifDdt, rifDdtReso);
+                foreach (var rif in ddtPagamentiDiversiRif) await _ddtService.SetPrintedAsync(rif);
                 // The print page, then this summary.
                 await Navigation.PopAsync(false);
                 await Navigation.PopAsync(false);
