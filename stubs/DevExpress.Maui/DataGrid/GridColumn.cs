@@ -47,10 +47,27 @@ public class NumberColumn : GridColumn
     public bool SelectValueOnFocus { get => (bool)GetValue(SelectValueOnFocusProperty); set => SetValue(SelectValueOnFocusProperty, value); }
 }
 
-/// <summary>A column whose cells are drawn by DisplayTemplate.</summary>
+/// <summary>A column whose cells are drawn by DisplayTemplate, each bound to its <see cref="CellData" />.</summary>
 public class TemplateColumn : GridColumn
 {
     public static readonly BindableProperty DisplayTemplateProperty = BindableProperty.Create(nameof(DisplayTemplate), typeof(DataTemplate), typeof(TemplateColumn));
 
     public DataTemplate DisplayTemplate { get => (DataTemplate)GetValue(DisplayTemplateProperty); set => SetValue(DisplayTemplateProperty, value); }
+
+    /// <summary>Host: the view the template makes for one cell.</summary>
+    public View CreateCellView(object item, int rowHandle)
+    {
+        if (DisplayTemplate?.CreateContent() is not View view)
+            return null;
+        view.BindingContext = new CellData(item, rowHandle, DataGridView.ReadProperty(item, FieldName));
+        return view;
+    }
+}
+
+/// <summary>What a template cell is bound to: the row's item, its handle and the cell's value.</summary>
+public class CellData(object item, int rowHandle, object value)
+{
+    public object Item { get; } = item;
+    public int RowHandle { get; } = rowHandle;
+    public object Value { get; } = value;
 }

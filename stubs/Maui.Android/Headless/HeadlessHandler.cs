@@ -1,16 +1,24 @@
-// Stands in for MAUI's Android handlers of the application, the window and the pages: nothing is drawn.
+// Stands in for MAUI's Android handlers of the application, the window and the views: nothing is drawn.
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Internals;
+using Microsoft.Maui.Handlers;
 
 namespace Maui.Android.Headless;
 
 /// <summary>
-/// A handler that draws nothing. It gives its element a MauiContext (so dialogs find the platform's
-/// services) and ends every stack navigation at once, as a platform does when the transition is over.
+/// A handler that draws nothing. It gives its element a MauiContext (so dialogs and views find the
+/// platform's services), ends every stack navigation at once, as a platform does when the transition is
+/// over, moves the focus between the views of a page and tells the platform when the app quits.
 /// </summary>
 internal sealed class HeadlessHandler : IViewHandler
 {
-    public HeadlessHandler(IMauiContext mauiContext) => MauiContext = mauiContext;
+    private readonly HeadlessPlatform platform;
+
+    public HeadlessHandler(IMauiContext mauiContext, HeadlessPlatform platform)
+    {
+        MauiContext = mauiContext;
+        this.platform = platform;
+    }
 
     public IMauiContext MauiContext { get; private set; }
 
@@ -37,6 +45,29 @@ internal sealed class HeadlessHandler : IViewHandler
         if (command == nameof(IStackNavigation.RequestNavigation) && VirtualView is IStackNavigation stack &&
             args is NavigationRequest request)
             stack.NavigationFinished(request.NavigationStack);
+        else if (command == nameof(IView.Focus) && VirtualView is VisualElement view && args is FocusRequest focus)
+        {
+            // MAUI's own mapping first: a FocusChangeRequested subscriber answers the request in the platform's stead.
+            ViewHandler.ViewCommandMapper.Invoke(this, view, command, args);
+            if (focus.TrySetResult(view.IsEnabled) && view.IsEnabled)
+                Focus(view);
+        }
+        else if (command == nameof(IView.Unfocus) && VirtualView is IView unfocused)
+            unfocused.IsFocused = false;
+        // Application.Quit sends ApplicationHandler's TerminateCommandKey, which is not public.
+        else if (command == "Terminate" && VirtualView is IApplication)
+            platform.Terminate();
+    }
+
+    // As on Android, a page has one focused view: the one that had the focus loses it first (Unfocused, then Focused).
+    private static void Focus(VisualElement view)
+    {
+        Element page = view;
+        while (page is not null and not Page)
+            page = page.Parent;
+        foreach (var other in (page ?? view).GetVisualTreeDescendants().OfType<VisualElement>().Where(e => e.IsFocused && e != view))
+            ((IView)other).IsFocused = false;
+        ((IView)view).IsFocused = true;
     }
 
     public void DisconnectHandler() => VirtualView = null;

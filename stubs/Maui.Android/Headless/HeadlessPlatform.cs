@@ -1,5 +1,6 @@
-// Stands in for the Android platform under a MAUI app: a UI thread, a window, handlers and dialogs, with no screen.
+// Stands in for the Android platform under a MAUI app: an Italian device with a UI thread, a window, handlers and dialogs, with no screen.
 using System.ComponentModel;
+using System.Globalization;
 using System.Reflection;
 using Microsoft.Maui.Dispatching;
 
@@ -7,8 +8,9 @@ namespace Maui.Android.Headless;
 
 /// <summary>
 /// Runs the app's real pages with no screen: one UI thread with MAUI's dispatcher on it, Essentials'
-/// FileSystem/AppInfo/Preferences, a window whose pages get do-nothing handlers, and dialogs that wait
-/// for an answer given through <see cref="PendingDialog" />. Tests and the device host drive it.
+/// FileSystem/AppInfo/Preferences, a window whose views get do-nothing handlers, and dialogs that wait
+/// for an answer given through <see cref="PendingDialog" />. The device is set to Italian (it-IT), as the
+/// agents' devices are. Tests and the device host drive it.
 /// </summary>
 public sealed class HeadlessPlatform : IPlatformApplication
 {
@@ -21,6 +23,9 @@ public sealed class HeadlessPlatform : IPlatformApplication
 
     private HeadlessPlatform(string appDataDirectory)
     {
+        // The app formats and parses numbers and dates with the device's culture (decimal comma, day first).
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = CultureInfo.CurrentCulture =
+            CultureInfo.CurrentUICulture = CultureInfo.GetCultureInfo("it-IT");
         loop = new UiLoop(Report);
         DispatcherProvider.SetCurrent(new UiDispatcher(loop));
         HeadlessEssentials.RegisterMainThread(loop);
@@ -72,6 +77,9 @@ public sealed class HeadlessPlatform : IPlatformApplication
     /// <summary>An exception that escaped work on the UI loop (e.g. an async void handler); the loop goes on.</summary>
     public event Action<Exception> UnhandledException;
 
+    /// <summary>The app closed itself (Application.Quit), as Android then finishes its activity (raised on the UI thread).</summary>
+    public event Action Terminated;
+
     /// <summary>Starts the platform once; later calls return the running one.</summary>
     public static HeadlessPlatform Start(string appDataDirectory)
     {
@@ -96,7 +104,7 @@ public sealed class HeadlessPlatform : IPlatformApplication
     public Task<T> RunAsync<T>(Func<Task<T>> work) => loop.InvokeAsync(work);
 
     /// <summary>
-    /// Creates the app's window as Android's activity does: the application, the window and every page
+    /// Creates the app's window as Android's activity does: the application, the window and every view
     /// that appears get a handler, Shell pages are made when shown, then the window is told it was created.
     /// </summary>
     public Window CreateWindow(IApplication app, IServiceProvider services) => Run(() =>
@@ -165,11 +173,13 @@ public sealed class HeadlessPlatform : IPlatformApplication
         return dialog.Result;
     }
 
+    internal void Terminate() => Terminated?.Invoke();
+
     private void Attach(Element element)
     {
         // A page put back in the window after leaving it had its handler disconnected: it gets a new one, as on Android.
-        if (element is Microsoft.Maui.Controls.Application or Microsoft.Maui.Controls.Window or Page && element.Handler?.VirtualView == null)
-            element.Handler = new HeadlessHandler(mauiContext);
+        if (element is Microsoft.Maui.Controls.Application or Microsoft.Maui.Controls.Window or VisualElement && element.Handler?.VirtualView == null)
+            element.Handler = new HeadlessHandler(mauiContext, this);
         if (element is Shell or ShellItem or ShellSection)
         {
             element.PropertyChanged -= OnShellPropertyChanged;
