@@ -16,6 +16,12 @@ var dataDir = Environment.GetEnvironmentVariable("TV_DATA_DIR") ??
 var platform = HeadlessPlatform.Start(dataDir);
 platform.DialogShown += d => Console.WriteLine(Dialog(d));
 platform.UnhandledException += e => Console.WriteLine($"!! {e.GetType().Name}: {e.Message}");
+// Application.Quit: Android finishes the activity and the app's process ends; the next start opens the data left.
+platform.Terminated += () =>
+{
+    Console.WriteLine("=== L'app si è chiusa");
+    Environment.Exit(0);
+};
 Toast.Shown += t => Console.WriteLine($"[toast] {t.Text}");
 Console.WriteLine($"Dati dell'app: {dataDir}");
 
@@ -45,7 +51,13 @@ while (Console.ReadLine() is { } line)
         {
             try
             {
-                platform.Run(() => Execute(line));
+                // A field tapped into first takes the focus; the app answers that before the keys come.
+                var then = platform.Run(() => Execute(line));
+                if (then != null)
+                {
+                    await Settle(shown);
+                    platform.Run(then);
+                }
                 break;
             }
             catch (KeyNotFoundException) when (DateTime.UtcNow < until)
@@ -68,12 +80,13 @@ while (Console.ReadLine() is { } line)
 
 return 0;
 
-// Waits until the screen stops changing (the app's handlers are async), or a dialog waits for an answer.
+// Waits until the screen stops changing (the app's handlers are async) for longer than the app waits before it
+// changes it (the search pages load the chosen row 500 ms after they close), or a dialog waits for an answer.
 async Task<string> Settle(string before)
 {
     var last = before;
     var stable = 0;
-    for (var i = 0; i < 150 && stable < 8; i++)
+    for (var i = 0; i < 250 && stable < 20; i++)
     {
         await Task.Delay(40);
         var now = platform.Run(Render);
@@ -84,7 +97,8 @@ async Task<string> Settle(string before)
     return last;
 }
 
-void Execute(string line)
+// Runs the command; for a field not yet focused it taps into it and returns the rest, to run once the app has answered.
+Action Execute(string line)
 {
     var parts = line.Split(' ', 2);
     var arg = parts.Length > 1 ? parts[1].Trim() : "";
@@ -96,12 +110,11 @@ void Execute(string line)
             Tap(Find<View>(arg, v => v is Button or DXButton));
             break;
         case "type":
-            var (field, text) = Split(arg);
-            Type(Find<View>(field, IsField), text);
-            break;
+            var (field, text) = FindField(arg);
+            return TapInto(field, () => Type(field, text.Replace("\\n", "\n")));
         case "enter":
-            Enter(Find<View>(arg, IsField));
-            break;
+            var entered = Find<View>(arg, IsField);
+            return TapInto(entered, () => Enter(entered));
         case "row":
             var row = arg.Split(' ').ToList();
             var n = row.FindIndex(t => int.TryParse(t, out _));
@@ -109,7 +122,11 @@ void Execute(string line)
             break;
         case "edit":
             var cell = arg.Split(' ', 4);
-            if (!Grid(cell[0]).SendCellEdit(int.Parse(cell[1]), cell[2], cell[3]))
+            var grid = Grid(cell[0]);
+            // A number is typed with a decimal point, whatever the device's culture.
+            object value = grid.Columns.FirstOrDefault(c => c.FieldName == cell[2]) is NumberColumn &&
+                           decimal.TryParse(cell[3], NumberStyles.Number, CultureInfo.InvariantCulture, out var number) ? number : cell[3];
+            if (!grid.SendCellEdit(int.Parse(cell[1]), cell[2], value))
                 Console.WriteLine("?? modifica rifiutata");
             break;
         case "answer":
@@ -123,12 +140,30 @@ void Execute(string line)
             throw new InvalidOperationException(
                 "comandi: show | tap BOTTONE | type CAMPO TESTO | enter CAMPO | row [GRIGLIA] N [CAMPO] | edit GRIGLIA N CAMPO VALORE | answer TESTO | back | quit");
     }
+
+    return null;
 }
 
-static (string, string) Split(string arg)
+// The field's name or caption may have spaces: the longest start of the words that names a field, the rest is the text.
+(View, string) FindField(string arg)
 {
-    var parts = arg.Split(' ', 2);
-    return (parts[0], parts.Length > 1 ? parts[1] : "");
+    var words = arg.Split(' ');
+    for (var n = words.Length; n > 1; n--)
+        if (FindOrNull<View>(string.Join(' ', words[..n]), IsField) is { } field)
+            return (field, string.Join(' ', words[n..]));
+    return (Find<View>(words[0], IsField), string.Join(' ', words[1..]));
+}
+
+// A tap into a text field gives it the focus (the field that had it loses it: Unfocused, then Focused).
+static Action TapInto(View view, Action keys)
+{
+    if (view is not (InputView or EditBase) || view.IsFocused || !view.Focus())
+    {
+        keys();
+        return null;
+    }
+
+    return keys;
 }
 
 static bool IsField(View view) => view is InputView or TextEdit or NumericEdit or DateEdit or DatePicker or Switch or CheckBox or ChoiceChipGroup;
@@ -170,19 +205,23 @@ static void Enter(View view)
 
 DataGridView Grid(string name) => Find<DataGridView>(name ?? "", _ => true);
 
-// By x:Name, else by the caption the user sees; only what is visible on the current page.
-T Find<T>(string key, Func<T, bool> kind) where T : View
+// By x:Name, else by the caption the user sees (a button's text, a field's label); only what is visible on the current page.
+T Find<T>(string key, Func<T, bool> kind) where T : View =>
+    FindOrNull(key, kind) ?? throw new KeyNotFoundException($"'{key}' non trovato sulla pagina");
+
+T FindOrNull<T>(string key, Func<T, bool> kind) where T : View
 {
     var candidates = Visible(platform.CurrentPage).OfType<T>().Where(kind).ToList();
     return candidates.FirstOrDefault(v => key.Length == 0 || string.Equals(v.StyleId, key, StringComparison.OrdinalIgnoreCase)) ??
-           candidates.FirstOrDefault(v => string.Equals(Caption(v)?.Trim(), key, StringComparison.OrdinalIgnoreCase)) ??
-           throw new KeyNotFoundException($"'{key}' non trovato sulla pagina");
+           candidates.FirstOrDefault(v => string.Equals(Caption(v)?.Trim(), key, StringComparison.OrdinalIgnoreCase));
 }
 
 static string Caption(View view) => view switch
 {
     Button button => button.Text,
     DXButton dx => dx.Content as string,
+    EditBase edit => edit.LabelText,
+    InputView input => input.Placeholder,
     _ => null
 };
 
@@ -208,11 +247,12 @@ string Render()
             Label label when !string.IsNullOrWhiteSpace(label.Text) => $"  {label.Text}",
             Button button => $"  [{button.Text}]{Disabled(button)}",
             DXButton dx => $"  [{dx.Content}]{Disabled(dx)}",
-            Entry entry => $"  {name}\"{entry.Text}\" ({entry.Placeholder})",
-            Editor editor => $"  {name}\"{editor.Text}\"",
-            TextEdit edit => $"  {name}\"{edit.Text}\" ({edit.LabelText})",
-            NumericEdit numeric => $"  {name}{numeric.Value} ({numeric.LabelText})",
-            DateEdit dateEdit => $"  {name}{dateEdit.Date:dd/MM/yyyy} ({dateEdit.LabelText})",
+            Image image => $"  {name}{ImageText(image)}",
+            Entry entry => $"  {name}\"{entry.Text}\" ({entry.Placeholder}){Focus(entry)}",
+            Editor editor => $"  {name}\"{editor.Text?.Replace("\n", "\\n")}\"{Focus(editor)}",
+            TextEdit edit => $"  {name}\"{edit.Text}\" ({edit.LabelText}){Focus(edit)}{Error(edit)}",
+            NumericEdit numeric => $"  {name}{numeric.Value} ({numeric.LabelText}){Focus(numeric)}{Error(numeric)}",
+            DateEdit dateEdit => $"  {name}{dateEdit.Date:dd/MM/yyyy} ({dateEdit.LabelText}){Focus(dateEdit)}{Error(dateEdit)}",
             DatePicker picker => $"  {name}{picker.Date:dd/MM/yyyy}",
             Switch toggle => $"  {name}{(toggle.IsToggled ? "SI" : "NO")}",
             CheckBox check => $"  {name}{(check.IsChecked ? "[x]" : "[ ]")}",
@@ -229,20 +269,44 @@ string Render()
 
 static string Disabled(View view) => view.IsEnabled ? "" : " (disabilitato)";
 
+static string Focus(View view) => view.IsFocused ? " (focus)" : "";
+
+// The message an editor shows under itself when the app marks it in error.
+static string Error(EditBase edit) => edit.HasError && !string.IsNullOrEmpty(edit.ErrorText) ? $" !! {edit.ErrorText}" : "";
+
+static string ImageText(Image image) => $"<{(image.Source as FileImageSource)?.File ?? "immagine"}>";
+
 static string GridText(DataGridView grid, string name)
 {
-    var columns = grid.Columns.Where(c => !string.IsNullOrEmpty(c.FieldName)).ToList();
+    var columns = grid.Columns.Where(c => !string.IsNullOrEmpty(c.FieldName) || c is TemplateColumn).ToList();
     var text = new StringBuilder($"  {name}griglia: {string.Join(" | ", columns.Select(c => c.Caption ?? c.FieldName))}");
     for (var row = 0; row < grid.VisibleRowCount; row++)
         text.Append($"\n   {row}{(Equals(grid.SelectedItem, grid.GetRowItem(row)) ? "*" : " ")} " +
-                    string.Join(" | ", columns.Select(c => Format(grid.GetCellValue(row, c.FieldName)))));
+                    string.Join(" | ", columns.Select(c => CellText(grid, row, c))));
+    foreach (var summary in grid.TotalSummaries)
+        text.Append($"\n   {summary.DisplayText}");
     return text.ToString();
+}
+
+// A template column shows what its template draws for the row: texts, check boxes, images.
+static string CellText(DataGridView grid, int row, GridColumn column)
+{
+    if (column is not TemplateColumn template)
+        return Format(grid.GetCellValue(row, column.FieldName));
+    var cell = template.CreateCellView(grid.GetRowItem(row), row);
+    return cell == null ? "" : string.Join(" ", Visible(cell).Select(e => e switch
+    {
+        Label label => label.Text,
+        CheckBox check => check.IsChecked ? "[x]" : "[ ]",
+        Image image => ImageText(image),
+        _ => null
+    }).Where(t => !string.IsNullOrEmpty(t)));
 }
 
 static string Format(object value) => value switch
 {
     DateTime date => date.ToString("dd/MM/yyyy"),
-    decimal number => number.ToString("0.##", CultureInfo.InvariantCulture),
+    decimal number => number.ToString("0.##"),
     _ => value?.ToString()
 };
 
