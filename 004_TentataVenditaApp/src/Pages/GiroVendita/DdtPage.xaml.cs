@@ -224,34 +224,13 @@ public partial class DdtPage : ContentPage
     }
 
     /// <summary>
-    /// Prices the row as DdtPageReso does: the customer's list price, the offer discount as the
-    /// second discount, a special price replacing the list price with its own first discount, and
-    /// VAT on the rounded net. Only the quantity sold is charged; amounts are positive.
+    /// Prices the row as DdtPageReso does (see DdtPageReso.Prezza): only the quantity sold is
+    /// charged; amounts are positive.
     /// </summary>
     private async Task<DdtRow> CreateRow(ArticoloLottoGiacenzaDto lotto, decimal quaCon, decimal quaOmaggio)
     {
         var listino = await _listinoService.GetAsync(articolo.ArtCod, cliente.ClListino);
         var prezzoParticolare = await _prezzoParticolareService.GetAsync(cliente.ClCod, articolo.ArtCod);
-
-        var prezzo = listino?.PrezzoListino ?? 0;
-        var sconto1 = 0M;
-        var sconto2 = 0M;
-
-        // Offer dates are inclusive at both ends and compared with the route date. If several
-        // offers match, the first one in the list wins.
-        var offerta = offerte.FirstOrDefault(x => x.ArtCod == articolo.ArtCod
-            && x.DaData <= SharedResources.Agente.HeadDataGiro
-            && x.AData >= SharedResources.Agente.HeadDataGiro);
-        if (offerta != null)
-        {
-            sconto2 = offerta.Sconto;
-        }
-
-        if (prezzoParticolare != null)
-        {
-            prezzo = prezzoParticolare.PpePrezzo;
-            sconto1 = prezzoParticolare.PpeSconto1;
-        }
 
         // CorProg follows the row count; deleting a row renumbers the others, so it stays unique.
         var row = new DdtRow
@@ -262,22 +241,13 @@ public partial class DdtPage : ContentPage
             CorSiglaSconto = articolo.ArtSiglaSconto,
             CorUMisura = articolo.ArtUmisura,
             CorPercIva = articolo.ArtPerciva,
-            CorPrezzo = prezzo,
-            CorSconto1 = sconto1,
-            CorSconto2 = sconto2,
             CorQuaCon = quaCon,
             CorQuaOmaggio = quaOmaggio,
             CorQuaReso = 0,
             CorLotto = lotto.Lotto ?? string.Empty,
             CorScadenza = lotto.Scadenza
         };
-
-        var imponibile = row.CorPrezzo * row.CorQuaCon;
-        var importo = imponibile - imponibile * row.CorSconto1 / 100;
-        var importo1 = importo - importo * row.CorSconto2 / 100;
-        var importoIvato = Math.Round(importo1, 2) * (1 + Convert.ToDecimal(row.CorPercIva) / 100);
-        row.CorImporto = Math.Round(importo1, 2);
-        row.CorImportoIvato = Math.Round(importoIvato, 2);
+        DdtPageReso.Prezza(row, listino, prezzoParticolare, offerte, quaCon);
         return row;
     }
 

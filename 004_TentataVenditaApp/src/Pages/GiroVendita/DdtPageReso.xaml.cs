@@ -212,6 +212,38 @@ public partial class DdtPageReso : ContentPage
         var prezzoParticolare = await _prezzoParticolareService.GetAsync(cliente.ClCod, articolo.ArtCod);
         var offerte = await _offertaService.GetAsync(Convert.ToInt32(cliente.ClCod), cliente.ClGrCanale);
 
+        // Numbering continues from the rows already in DdtRows. The caller must set that list
+        // before the page opens, or Count fails.
+        var row = new DdtRow()
+        {
+            CorProg = DdtRows.Count + 1,
+            CorCodArt = Convert.ToInt32(txtArtCod.Value),
+            CorDesc = txtArtDesc.Text,
+            CorSiglaSconto = articolo.ArtSiglaSconto,
+            CorUMisura = articolo.ArtUmisura,
+            CorPercIva = articolo.ArtPerciva,
+            CorQuaCon = 0,
+            CorQuaOmaggio = 0,
+            CorQuaReso = txtQtaResa.Value ?? 0,
+            CorLotto = txtLotto.Text.Trim(),
+            CorScadenza = txtScadenza.Date == null ? (DateOnly?)null : DateOnly.FromDateTime(txtScadenza.Date.Value)
+        };
+        Prezza(row, listini, prezzoParticolare, offerte, row.CorQuaReso);
+        // Both amounts are stored negative because a returned item reduces the note's total.
+        row.CorImporto *= -1;
+        row.CorImportoIvato *= -1;
+        DdtRows.Add(row);
+
+        await Navigation.PopAsync(false);
+    }
+
+    /// <summary>
+    /// Sets the row's price, discounts and amounts on the given quantity. DdtPage prices the rows
+    /// sold the same way.
+    /// </summary>
+    internal static void Prezza(DdtRow row, Domains.Listino.Listino? listini, Domains.PrezzoParticolare.PrezzoParticolare? prezzoParticolare,
+        List<OffertaDto>? offerte, decimal quantita)
+    {
         var prezzoListino = Convert.ToDecimal(0);
         var sconto2 = Convert.ToDecimal(0);
         var sconto1 = Convert.ToDecimal(0);
@@ -225,7 +257,7 @@ public partial class DdtPageReso : ContentPage
         {
             // Offer dates are inclusive at both ends and compared with the route date. If several
             // offers match, the first one in the list wins.
-            var offerta = offerte.Where(x => x.ArtCod == articolo.ArtCod
+            var offerta = offerte.Where(x => x.ArtCod == row.CorCodArt
                 && x.DaData <= SharedResources.Agente.HeadDataGiro
                 && x.AData >= SharedResources.Agente.HeadDataGiro).FirstOrDefault();
             if (offerta != null)
@@ -241,40 +273,20 @@ public partial class DdtPageReso : ContentPage
             prezzoListino = prezzoParticolare.PpePrezzo;
             sconto1 = prezzoParticolare.PpeSconto1;
         }
-        // Numbering continues from the rows already in DdtRows. The caller must set that list
-        // before the page opens, or Count fails.
-        var row = new DdtRow()
-        {
-            CorProg = DdtRows.Count + 1,
-            CorCodArt = Convert.ToInt32(txtArtCod.Value),
-            CorDesc = txtArtDesc.Text,
-            CorSiglaSconto = articolo.ArtSiglaSconto,
-            CorUMisura = articolo.ArtUmisura,
-            CorPercIva = articolo.ArtPerciva,
-            CorPrezzo = prezzoListino,
-            CorSconto1 = sconto1,
-            CorSconto2 = sconto2,
-            CorQuaCon = 0,
-            CorQuaOmaggio = 0,
-            CorQuaReso = txtQtaResa.Value ?? 0,
-            CorLotto = txtLotto.Text.Trim(),
-            CorScadenza = txtScadenza.Date == null ? (DateOnly?)null : DateOnly.FromDateTime(txtScadenza.Date.Value)
-        };
+        row.CorPrezzo = prezzoListino;
+        row.CorSconto1 = sconto1;
+        row.CorSconto2 = sconto2;
 
         // Worked example: price 10, quantity 2, discounts 10% then 5%, VAT 22%. That gives 20,
-        // then 18, then 17.10 net, and 20.862 gross. Stored as -17.10 and -20.86.
-        var imponibile = row.CorPrezzo * row.CorQuaReso;
+        // then 18, then 17.10 net, and 20.862 gross: 17.10 and 20.86, stored negative on a return.
+        var imponibile = row.CorPrezzo * quantita;
         var importo = (imponibile - imponibile * row.CorSconto1 / 100);
         var importo1 = (importo - importo * row.CorSconto2 / 100);
         // VAT is applied to the net already rounded to two decimals, so the gross matches the net
         // shown on the row.
         var importoIvato = Math.Round(importo1, 2) * (1 + (Convert.ToDecimal(row.CorPercIva) / 100));
-        // Both amounts are stored negative because a returned item reduces the note's total.
-        row.CorImporto = Math.Round(importo1, 2) * -1;
-        row.CorImportoIvato = Math.Round(importoIvato, 2) * -1;
-        DdtRows.Add(row);
-
-        await Navigation.PopAsync(false);
+        row.CorImporto = Math.Round(importo1, 2);
+        row.CorImportoIvato = Math.Round(importoIvato, 2);
     }
 
     private void SetMaxDigitCount(string artUMisura)
