@@ -154,7 +154,7 @@ public static class ButtonFeedbackAttacher
     {
         // GestureRecognizers is read through reflection because the element may be any type that
         // exposes it; elements without the property are left alone.
-        if (element.GetType().GetProperty("GestureRecognizers")?.GetValue(element) is not IEnumerable<Microsoft.Maui.Controls.GestureRecognizer> recognizers)
+        if (element.GetType().GetProperty("GestureRecognizers")?.GetValue(element) is not System.Collections.IEnumerable recognizers)
         {
             return;
         }
