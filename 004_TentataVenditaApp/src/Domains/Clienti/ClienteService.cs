@@ -23,7 +23,7 @@ namespace TentataVenditaApp.Domains.Clienti
 
         public async Task<IList<ClienteDto>> GetViewAsync()
         {
-            var sql = "SELECT c.*, c.AnaIndirizzo || '\n' || c.AnaCitta AS IndirizzoCompleto, g.GrcCod, g.GrcPagaDopo, g.GrcClFatt FROM Clienti c LEFT JOIN GruppiClienti g on g.GrcCod=c.ClGrCanale WHERE ClNoBolle=0";
+            var sql = "SELECT c.*, c.AnaIndirizzo || '\n' || c.AnaCitta AS IndirizzoCompleto, g.GrcCod, g.GrcPagaDopo, g.GrcClFatt, g.GrcResiBollaSingola FROM Clienti c LEFT JOIN GruppiClienti g on g.GrcCod=c.ClGrCanale WHERE ClNoBolle=0";
             return await _context.QueryAsync<ClienteDto>(sql);
         }
 
