@@ -2,6 +2,7 @@ using DevExpress.Maui.DataGrid;
 using DevExpress.Maui.Editors;
 using TentataVenditaApp.Domains.Ddt;
 using TentataVenditaApp.Domains.Magazzino;
+using TentataVenditaApp.Domains.Sospeso;
 using TentataVenditaApp.Pages.Common;
 using TentataVenditaApp.Pages.GiroVendita;
 using Xunit;
@@ -43,10 +44,16 @@ public class DdtEmessiPageTests
         Assert.Equal(2, StampanteDiProva.Copie());
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => ((DdtClienteDto)grid.GetRowItem(0))?.BolPrintCount == 1, Attesa));
 
+        // A load document and an invoice that share the note's number are not the note's.
+        await TestApp.Get<IMagazzinoService>().InsertAsync(new MovimentoMagazzino { CodiceArticolo = 101, Quantita = 5, NumeroDocumento = 121, TipoDocumento = TipoDocumento.CaricoDaDeposito, Data = TestApp.SampleDay });
+        await TestApp.Get<ISospesoService>().InsertAsync(new Sospeso { SosCodCli = "00103", SosTipoDoc = "D", SosNumDoc = "121", SosTotDoc = 30 });
         TestApp.Platform.Run(() => grid.SendTap(0, "Delete"));
         (await TestApp.Platform.WaitForDialogAsync(Attesa)).Answer("Sì");
         Assert.True(await TestApp.Platform.WaitUntilAsync(() => grid.VisibleRowCount == 0, Attesa));
         Assert.True((await TestApp.Get<IDdtService>().GetAsync(ddt.BolRif)).BolDeleted);
-        Assert.DoesNotContain(await TestApp.Get<IMagazzinoService>().GetAllAsync(), m => m.NumeroDocumento == 121);
+        var movimenti = await TestApp.Get<IMagazzinoService>().GetAllAsync();
+        Assert.DoesNotContain(movimenti, m => m.NumeroDocumento == 121 && m.TipoDocumento == TipoDocumento.Ddt);
+        Assert.Contains(movimenti, m => m.NumeroDocumento == 121 && m.TipoDocumento == TipoDocumento.CaricoDaDeposito);
+        Assert.Contains(await TestApp.Get<ISospesoService>().GetAsync(), s => s.SosNumDoc == "121" && s.SosTipoDoc == "D");
     }
 }

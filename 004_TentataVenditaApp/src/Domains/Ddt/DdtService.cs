@@ -107,12 +107,12 @@ WHERE BolDeleted = false AND IsTemporary = $inPark ORDER BY BolNum desc";
 
     private async Task DeleteMovimentiMagazzino(int numeroDocumento)
     {
-        await _context.ExecuteAsync("DELETE from MovimentiMagazzino where NumeroDocumento=$numDoc", numeroDocumento);
+        await _context.ExecuteAsync("DELETE from MovimentiMagazzino where NumeroDocumento=$numDoc and TipoDocumento=$tipoDoc", numeroDocumento, TipoDocumento.Ddt);
     }
 
     private async Task DeleteSospeso(string numeroDocumento)
     {
-        await _context.ExecuteAsync("DELETE from Sospeso where SosNumDoc=$numDoc", numeroDocumento);
+        await _context.ExecuteAsync("DELETE from Sospeso where SosNumDoc=$numDoc and SosTipoDoc = 'B'", numeroDocumento);
     }
 
     private async Task DeleteIncasso(int numeroDocumento)
@@ -522,9 +522,10 @@ T 0 0 601 1512 CONTRIBUTO CONAI ASSOLTO
         var lista = await GetAllViewAsync();
         var sb = new StringBuilder();
         int rowNum = 0;
-        // The list's page count assumes 18 documents per page, so 19 documents give 2 pages.
+        // The 18th row opens a new page as its row 1, so a page holds 17 documents and 18
+        // documents give 2 pages.
         int rowPerPage = 18;
-        decimal numPag = Math.Ceiling(Convert.ToDecimal(lista.Count) / rowPerPage);
+        decimal numPag = Math.Ceiling(Convert.ToDecimal(lista.Count) / (rowPerPage - 1));
         int pageCurrent = 1;
         string title = "D O C U M E N T I   E M E S S I";
         string header = "N.DOC  CLIENTE                    TOTALE   INCASSO   SOSPESO";
@@ -540,6 +541,7 @@ T 0 0 601 1512 CONTRIBUTO CONAI ASSOLTO
             rowNum++;
             if (rowNum == rowPerPage)
             {
+                sb.AppendLine("ENDML");
                 // stampa numero pagina
                 sb.AppendLine("ML 32");
                 sb.AppendLine($"TEXT 7 0 56 1515");
