@@ -325,7 +325,7 @@ namespace TentataVenditaApp.Domains.General
             agente.HeadBolleAa = ddtDoc2;
             agente.HeadForzati = documentForzati;
             agente.HeadNCli = numClientiNuoviCreati;
-            agente.HeadNCliVis = numClientiAll;
+            agente.HeadNCliVis = numClientiGiroVisitati;
             agente.HeadNCliVisNeg = numClientiGiroNoVisitati;
             agente.HeadCliNoGiro = numClientiFuoriGiroVisitati;
             agente.HeadNCliNuovi = numClientiNuoviCreati;
