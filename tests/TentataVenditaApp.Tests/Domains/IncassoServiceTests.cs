@@ -29,5 +29,10 @@ public class IncassoServiceTests
 
         await incassi.DeleteAsync(incasso.IncassoId);
         Assert.All(await sospesi.GetAsync(), s => Assert.Equal(0m, s.SosIncasso));
+
+        // A receipt that settles the balances exactly leaves a later one all on the last balance.
+        await incassi.UpsertAsync(new Incasso { IncassoCodCli = "00102", TipoDocumento = "INCASSO", IncassoImporto = 150, IncassoData = giorno });
+        await incassi.UpsertAsync(new Incasso { IncassoCodCli = "00102", TipoDocumento = "INCASSO", IncassoImporto = 30, IncassoData = giorno.AddHours(1) });
+        Assert.Equal(130m, (await sospesi.GetAsync()).Single(s => s.SosNumDoc == "F1").SosIncasso);
     }
 }

@@ -184,7 +184,7 @@ public class IncassoService : IIncassoService
           // Example: due 100, receipts of 60 then 70. The first pays 60 in full. The second pays
           // the remaining 40 and carries 30 on to the next sospeso.
           var saldo = sospeso.SosTotDoc - sospeso.SosTotAcc - sospeso.SosIncasso;
-          if (saldo != 0 && incasso.IncassoImporto != 0)
+          if ((saldo != 0 || sospeso.SosId == ultimoSospeso.SosId) && incasso.IncassoImporto != 0)
           {
             if (saldo > incasso.IncassoImporto)
             {
@@ -238,7 +238,7 @@ public class IncassoService : IIncassoService
         foreach (var incasso in incassiDaSpalmare.Where(x => x.IncassoImporto != 0).OrderBy(x => x.IncassoData).ToList())
         {
           var saldo = sospeso.SosTotDoc - sospeso.SosTotAcc - sospeso.SosIncasso;
-          if (saldo != 0 && incasso.IncassoImporto != 0)
+          if ((saldo != 0 || sospeso.SosId == ultimoSospeso.SosId) && incasso.IncassoImporto != 0)
           {
             if (saldo > incasso.IncassoImporto)
             {
@@ -305,9 +305,9 @@ public class IncassoService : IIncassoService
     var innerDoc = new System.Text.StringBuilder();
     var i = 0;
     var iMax = 18;
-    // Example: 40 sospesi give ceiling(40 / 18) = 3 pages. The count uses all of the customer's
-    // sospesi, not only those listed.
-    var pageTot = Math.Ceiling(Convert.ToDecimal(sospesi.Count) / iMax);
+    // Example: 40 printed rows give ceiling(40 / 17) = 3 pages. The count uses only the rows
+    // that are listed.
+    var pageTot = Math.Max(1, Math.Ceiling(Convert.ToDecimal(sospesiIncasso.Count(x => x.SosIncasso != 0)) / (iMax - 1)));
     var pageCurrent = 1;
 
     PrintHeader(innerDoc, incasso, pageCurrent, pageTot, cliente);
