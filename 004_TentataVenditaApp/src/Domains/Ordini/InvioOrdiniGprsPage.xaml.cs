@@ -52,6 +52,8 @@ namespace TentataVenditaApp.Domains.Ordini
             await Task.Delay(10);
 
             // esportazione ordini a deposito
+            try
+            {
              int codice = SharedResources.Agente.AgeCod;
              DateTime dataOrdine = SharedResources.Agente.HeadDataOr;
              var result = await this._ordineDepositoService.SendOrdineAsync(dataOrdine, codice);
@@ -69,6 +71,17 @@ namespace TentataVenditaApp.Domains.Ordini
                 await this.DisplayAlertAsync("Errore", "Errore durante invio ordine", "Ok");
                 return;
             } 
+            }
+            catch (Exception)
+            {
+                MainThread.BeginInvokeOnMainThread(() =>
+                {
+                    this.BtnInvioOrdini.IsEnabled = true;
+                    this.ActivityIndicator.IsRunning = false;
+                });
+                await this.DisplayAlertAsync("Errore", "Errore durante invio ordine", "Ok");
+                return;
+            }
 
              await this.DisplayAlertAsync("Sincronizzazione", "Ordine inviato con successo", "Ok");
              if (this.Navigation.NavigationStack.Count > 1)
