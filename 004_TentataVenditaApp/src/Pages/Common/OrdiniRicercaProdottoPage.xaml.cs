@@ -25,6 +25,12 @@ public partial class OrdiniRicercaProdottoPage : ContentPage
  {
  base.OnAppearing();
 
+ // Sottoscrivi di nuovo agli eventi di navigazione (senza duplicati)
+ _viewModel.NavigateBackRequested -= OnNavigateBackRequested;
+ _viewModel.NavigateBackRequested += OnNavigateBackRequested;
+ _viewModel.ArticoloSelected -= OnArticoloSelected;
+ _viewModel.ArticoloSelected += OnArticoloSelected;
+
  // Runs once per page instance; later reappearances, such as after another modal closes, neither
  // reload data nor move focus.
  if (_isFirstLoad)
