@@ -73,6 +73,7 @@ namespace TentataVenditaApp.Pages.Common.ViewModels
         public void OnSearchTextChanged()
         {
             FilterArticoli();
+            OrderArticoli();
         }
 
         [RelayCommand]
