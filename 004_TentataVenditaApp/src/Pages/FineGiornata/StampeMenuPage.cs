@@ -197,6 +197,8 @@ public partial class StampeMenuPage : ContentPage
 
     private async void BtnStampaGlobale_Clicked(object? sender, EventArgs e)
     {
+        if (!await EnsureFineGiroDoneAsync()) return;
+
         var documentDdt = await _ddtService.GenerateDocumentDocumentiEmessiAsync();
         var documentIncassi = await _sospesoService.GenerateDocumentIncassiAsync();
         var documentRiepilogo = await _generalService.GenerateDocumentRiepilogoAsync();
