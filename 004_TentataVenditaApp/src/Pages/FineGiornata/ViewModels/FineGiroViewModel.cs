@@ -220,6 +220,13 @@ public partial class FineGiroViewModel : ObservableObject
             return false;
         }
 
+        if (_agente is null)
+        {
+            await Shell.Current.DisplayAlertAsync("Errore", "Dati non ancora caricati. Riprovare tra qualche istante",
+                "OK");
+            return false;
+        }
+
         // _agente is changed before the save. If the save fails, these values stay in memory.
         _agente.HeadKmFina = Data.Km;
         _agente.HeadCarbura = Data.Carburante;
