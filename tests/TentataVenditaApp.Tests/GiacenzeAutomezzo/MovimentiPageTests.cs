@@ -110,6 +110,8 @@ public class MovimentiPageTests : GiacenzeAutomezzoTests
 
         TestApp.Platform.Run(() => page.FindByName<Button>("BtnSalva").SendClicked());
         var stampa = await PrintAsync();
+        // The saved document is left, so it cannot be saved twice.
+        await WaitForPageAsync<MovimentiMenuPage>();
 
         var salvato = (await TestApp.Get<IMagazzinoService>().GetAllAsync()).Single(m => m.TipoDocumento == TipoDocumento.ScaricoAVenditore);
         Assert.Equal((101, -20m, "L101B", 1), (salvato.CodiceArticolo, salvato.Quantita, salvato.Lotto, salvato.NumeroDocumento));

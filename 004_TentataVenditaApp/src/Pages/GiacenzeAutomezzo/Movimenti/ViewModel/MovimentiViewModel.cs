@@ -220,14 +220,17 @@ public partial class MovimentiViewModel : ObservableRecipient, IQueryAttributabl
             var pagePrint = _serviceProvider.GetRequiredService<PrintPage>();
             pagePrint.DocumentToPrint = doc;
             pagePrint.TitleHeader = "STAMPA SCARICO A VENDITORE";
-            // Whether printing succeeds or the user goes back, only the print page is popped.
+            // Whether printing succeeds or the user goes back, the print page is popped and then
+            // this page is left, as for the other document types.
             pagePrint.OnPrintSuccessCallback = async () =>
             {
                 await Shell.Current.Navigation.PopAsync(false);
+                await _navigationService.NavigateBackAsync(null);
             };
             pagePrint.OnBackCallback = async () =>
             {
                 await Shell.Current.Navigation.PopAsync(false);
+                await _navigationService.NavigateBackAsync(null);
             };
             await Shell.Current.Navigation.PushAsync(pagePrint, false);
         }
