@@ -96,6 +96,10 @@ public partial class ScaricoViewModel : ObservableRecipient
         {
             CurrentLotto = LottiDisponibili.First();
         }
+        else
+        {
+            CurrentLotto = null;
+        }
         
         Movimento = Movimento with { ArtCod = Articolo.ArtCod, ArtDesc = Articolo.ArtDesc, Data = DateTime.Now.Date };
         
@@ -147,7 +151,10 @@ public partial class ScaricoViewModel : ObservableRecipient
     {
         if (Movimento?.Quantita == null || Movimento.Quantita <= 0)
         {
-            Shell.Current.DisplayAlertAsync("Quantità non valida", "Inserire una quantità valida", "OK");
+            if (Movimento?.Quantita != null)
+            {
+                Shell.Current.DisplayAlertAsync("Quantità non valida", "Inserire una quantità valida", "OK");
+            }
             return false;
         }
         // With no current lot, the lifted comparison is false, so only the positive-quantity check
