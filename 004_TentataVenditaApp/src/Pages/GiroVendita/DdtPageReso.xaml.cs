@@ -164,14 +164,14 @@ public partial class DdtPageReso : ContentPage
 
     private async Task ConfermaReso()
     {
-        if (txtArtCod.Value <= 0)
+        if (txtArtCod.Value == null || txtArtCod.Value <= 0)
         {
             await DisplayAlertAsync("Articolo obbligatorio", "Inserire l'articolo", "Ok");
             txtArtCod.Focus();
             return;
         }
 
-        if (txtQtaResa.Value <= 0)
+        if (txtQtaResa.Value == null || txtQtaResa.Value <= 0)
         {
             await DisplayAlertAsync("Quantità obbligatoria", "Inserire la quantità resa", "Ok");
             txtQtaResa.Focus();
