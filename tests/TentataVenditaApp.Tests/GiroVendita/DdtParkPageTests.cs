@@ -75,6 +75,22 @@ public class DdtParkPageTests
     }
 
     [Fact]
+    public async Task ParkedDdt_WithReturnsAndOnlyRowsPaidApart_KeepsTheReturnsOnANoteOfTheirOwn()
+    {
+        // 00102's group puts returns on a note of their own; its only sold row goes on the FO note.
+        var reso = Riga(2, 102, "L102A", "YO");
+        (reso.CorQuaCon, reso.CorQuaReso) = (0, 2);
+        var (page, grid, _) = await ParcheggiaAsync("00102", Riga(1, 104, "L104A", "FO"), reso);
+
+        await EmettiAsync(page, grid, 104, 102);
+
+        var ddtService = TestApp.Get<IDdtService>();
+        var righe = new List<DdtRow>();
+        foreach (var emesso in await ddtService.GetAllAsync()) righe.AddRange(await ddtService.GetRowsAsync(emesso.BolRif));
+        Assert.Contains(righe, r => r.CorCodArt == 102 && r.CorQuaReso == 2);
+    }
+
+    [Fact]
     public async Task Delete_SoftDeletesTheParkedDdtAndItsMovements()
     {
         var (_, grid, ddt) = await ParcheggiaAsync();

@@ -224,6 +224,7 @@ public partial class DdtRiepilogoPage : ContentPage
 
             // The returns are captured before they may be removed from DdtRows below.
             List<DdtRow> ddtRowsResi = [.. DdtRows.Where(x => x.CorQuaReso > 0)];
+            var resiSeparati = false;
 
             // Gestione DDT resi singola
             if (clienteDto != null && clienteDto.GrcResiBollaSingola && DdtRows.Any(x => x.CorQuaReso <= 0))
@@ -233,6 +234,7 @@ public partial class DdtRiepilogoPage : ContentPage
                     // Returns leave the main note only when it also has non-return rows. A note
                     // made only of returns stays whole.
                     DdtRows.RemoveAll(x => x.CorQuaReso > 0);
+                    resiSeparati = true;
                 }
             }
 
@@ -267,9 +269,9 @@ public partial class DdtRiepilogoPage : ContentPage
 
             if (clienteDto != null && clienteDto.GrcResiBollaSingola && ddtRowsResi.Any())
             {
-                // A separate return note is saved only if the rows left in the main note include a
-                // non-return row.
-                if (DdtRows.Any(x => x.CorQuaReso <= 0))
+                // A separate return note is saved only if the returns were removed from the main
+                // note.
+                if (resiSeparati)
                 {
                     DdtRows = ddtRowsResi;
                     var ddtReso = await SaveDdt(false);
@@ -418,8 +420,9 @@ public partial class DdtRiepilogoPage : ContentPage
             var sospeso = await _sospesoService.GetAsync(CodiceCliente, ddt.BolNum.ToString());
             if(sospeso != null)
             {
-                // An existing open item for this note number has its collected amount reset to 0.
-                // A new item starts at 0 too.
+                // An existing open item for this note number takes the note's current total and has
+                // its collected amount reset to 0. A new item starts at 0 too.
+                sospeso.SosTotDoc = ddt.BolTotale;
                 sospeso.SosIncasso = 0;
                 await _sospesoService.UpdateAsync(sospeso);
             }
