@@ -1,3 +1,4 @@
+using Azure.Storage.Blobs;
 using DevExpress.Maui.DataGrid;
 using DevExpress.Maui.Editors;
 using SQLite;
@@ -50,13 +51,15 @@ public class RestorePageTests
     [Fact]
     public async Task Cerca_WithNoBackupForTheDay_SaysSoAndLeavesRestoreOff()
     {
+        // Agent 700's backup of that day is not agent 70's.
+        await new BlobContainerClient(Environment.GetEnvironmentVariable("TV_BLOB_STORAGE"), "tentata-vendita").GetBlobClient("backups/20250102/700/agente700.bak.gz").UploadAsync(BinaryData.FromString("700"), overwrite: true);
         var page = await TestApp.ShowAsync(TestApp.Get<RestorePage>());
         // As on a device with nothing imported yet: the settings are read when the server is reached.
         SharedResources.Settings = null;
         TestApp.Platform.Run(() =>
         {
             page.FindByName<DateEdit>("DatePickerGiro").Date = new DateTime(2025, 1, 2);
-            page.FindByName<TextEdit>("txtAgente").Text = "7";
+            page.FindByName<TextEdit>("txtAgente").Text = "70";
             page.FindByName<Button>("btnCerca").SendClicked();
         });
 

@@ -72,7 +72,7 @@ public partial class RestorePage : ContentPage
         {
             // The prefix is the date as yyyyMMdd plus the agent padded to at least two digits:
             // agent 7 becomes "07", agent 123 stays "123". The match is on the start of the blob
-            // name, so "07" also lists names beginning "070".
+            // name; names where another digit follows the prefix, such as "700" for agent 70, are skipped.
             var data = DatePickerGiro.Date.Value;
             
             // Costruisce il prefisso: backups/YYYYMMDD/AA
@@ -87,7 +87,7 @@ public partial class RestorePage : ContentPage
             await foreach (var blobItem in blobs)
             {
                 // Filtra solo i file .gz
-                if (blobItem.Name.EndsWith(".gz"))
+                if (blobItem.Name.EndsWith(".gz") && !char.IsDigit(blobItem.Name[prefix.Length]))
                 {
                     // CreatedOn falls back to DateTime.MinValue when the blob has no creation
                     // time, so those rows sort last. Size is whole kilobytes by integer division:
