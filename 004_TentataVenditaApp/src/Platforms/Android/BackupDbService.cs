@@ -35,8 +35,15 @@ public class BackupDbService : Service
         // keeps rescheduling.
         runnable = async () =>
         {
-            if (SharedResources.Agente != null)
-                await _backupService.ExecuteAsync(CancellationToken.None);
+            try
+            {
+                if (SharedResources.Agente != null)
+                    await _backupService.ExecuteAsync(CancellationToken.None);
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Debug.WriteLine(ex);
+            }
 
             handler.PostDelayed(runnable, 60000);
         };
