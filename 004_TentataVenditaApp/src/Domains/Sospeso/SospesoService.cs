@@ -45,8 +45,8 @@ public class SospesoService : ISospesoService
     {
         const string query = @"SELECT *
                             FROM Sospeso 
-                            WHERE SosCodCli = $codiceCliente and SosNumDoc = $numeroDocumento";
-        // Returns null when no row matches both the customer and the document number.
+                            WHERE SosCodCli = $codiceCliente and SosNumDoc = $numeroDocumento and SosTipoDoc = 'B'";
+        // Returns null when no DDT row matches both the customer and the document number.
         return (await _context.QueryAsync<Sospeso>(query, codiceCliente, numeroDocumento)).FirstOrDefault();
 
     }
