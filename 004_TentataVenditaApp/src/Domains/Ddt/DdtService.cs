@@ -389,7 +389,7 @@ WHERE BolDeleted = false AND IsTemporary = $inPark ORDER BY BolNum desc";
         // Uses the last recorded print time, falling back to now for a first print. The barcode
         // and the header time both come from it.
         DateTime DataOra = ddt.BolPrintedDate ?? DateTime.Now;
-        string senti = @"! 0 200 200 1580 1
+        string intestazione = @"! 0 200 200 1580 1
 CONTRAST 0
 SPEED 5
 PAGE-WIDTH 824
@@ -440,7 +440,7 @@ T90 0 2 796 360 A.S.L. N. 2 SAVONESE
 T 0 0 601 1512 CONTRIBUTO CONAI ASSOLTO
 ";
 
-        sb.AppendLine(senti);
+        sb.AppendLine(intestazione);
 
 
         // Inizio stampa del codice a barre nella zona del layout in cui è previsto (CODE 128 - HEIGHT 140)
@@ -589,7 +589,7 @@ T 0 0 601 1512 CONTRIBUTO CONAI ASSOLTO
     /// </summary>
     private static void PrintHeader(StringBuilder sb, string title, string header)
     {
-        string senti = """
+        string intestazione = """
 ! 0 200 200 1580 1
 JOURNAL
 CONTRAST 0
@@ -604,7 +604,7 @@ T 7 0 270 44 Tel.+39 000 0000000 - Fax +39 000 0000001
 T 7 0 270 66 www.azienda.example - info@azienda.example
 T 0 2 270 91 C.F.P.Iva Reg.Impr.00000000000 REA XX n.00000 Cap.Soc.E.000.000 i.v.
 """;
-        sb.AppendLine(senti);
+        sb.AppendLine(intestazione);
 
         var codice = "ML 32" + Environment.NewLine +
   "TEXT 7 0 52 125" + Environment.NewLine +

@@ -389,7 +389,7 @@ public class IncassoService : IIncassoService
 
     // This is a CPCL label that is 1580 dots high. The Replace removes the 16-space source
     // indentation, so no command line may contain 16 spaces in a row.
-    var x1 = @"! 0 200 200 1580 1
+    var intestazione = @"! 0 200 200 1580 1
                 ^PQ2
                 JOURNAL
                 CONTRAST 0
@@ -437,7 +437,7 @@ public class IncassoService : IIncassoService
                 T 0 0 601 1512 CONTRIBUTO CONAI ASSOLTO
                 ".Replace("                ", "");
 
-    sb.AppendLine(x1);
+    sb.AppendLine(intestazione);
 
     sb.AppendLine("ML 32");
     sb.AppendLine("TEXT 7 0 65 348");

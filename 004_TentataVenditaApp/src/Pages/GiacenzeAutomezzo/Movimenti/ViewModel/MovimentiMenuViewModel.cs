@@ -82,14 +82,14 @@ public partial class MovimentiMenuViewModel : ObservableObject
     [RelayCommand]
     public async Task StampaVariazioniAsync()
     {
-        string azz1 = await _magazzinoService.GeneraDocumentScaricoADepositoAsync();
-        string azz2 = await _magazzinoService.GeneraDocumentScaricoAVenditoreAsync();
-        string azz3 = await _magazzinoService.GeneraDocumentCaricoDaVenditoreAsync();
-        string azz4 = await _magazzinoService.GeneraDocumentCaricoDaDepositoAsync();
+        string documentScaricoDeposito = await _magazzinoService.GeneraDocumentScaricoADepositoAsync();
+        string documentScaricoVenditore = await _magazzinoService.GeneraDocumentScaricoAVenditoreAsync();
+        string documentCaricoVenditore = await _magazzinoService.GeneraDocumentCaricoDaVenditoreAsync();
+        string documentCaricoDeposito = await _magazzinoService.GeneraDocumentCaricoDaDepositoAsync();
 
         // The concatenation order is the print order: unloads to depot, unloads to seller, loads
         // from seller, then loads from depot.
-        string toPrint = azz1 + azz2 + azz3 + azz4;
+        string toPrint = documentScaricoDeposito + documentScaricoVenditore + documentCaricoVenditore + documentCaricoDeposito;
 
         // This throws if PrintPage is not registered in the container.
         var printPage = _serviceProvider.GetRequiredService<PrintPage>();
