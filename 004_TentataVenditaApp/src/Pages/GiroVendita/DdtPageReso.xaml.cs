@@ -226,7 +226,7 @@ public partial class DdtPageReso : ContentPage
             CorQuaOmaggio = 0,
             CorQuaReso = txtQtaResa.Value ?? 0,
             CorLotto = txtLotto.Text.Trim(),
-            CorScadenza = txtScadenza.Date == null ? (DateOnly?)null : DateOnly.FromDateTime(txtScadenza.Date.Value)
+            CorScadenza = txtScadenza.Date == null ? null : DateOnly.FromDateTime(txtScadenza.Date.Value)
         };
         Prezza(row, listini, prezzoParticolare, offerte, row.CorQuaReso);
         // Both amounts are stored negative because a returned item reduces the note's total.
