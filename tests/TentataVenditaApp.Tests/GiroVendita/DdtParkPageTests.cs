@@ -84,10 +84,7 @@ public class DdtParkPageTests
 
         await EmettiAsync(page, grid, 104, 102);
 
-        var ddtService = TestApp.Get<IDdtService>();
-        var righe = new List<DdtRow>();
-        foreach (var emesso in await ddtService.GetAllAsync()) righe.AddRange(await ddtService.GetRowsAsync(emesso.BolRif));
-        Assert.Contains(righe, r => r.CorCodArt == 102 && r.CorQuaReso == 2);
+        Assert.Contains(await TestApp.Get<IDdtService>().GetAllRowsAsync(), r => r.CorCodArt == 102 && r.CorQuaReso == 2);
     }
 
     [Fact]
